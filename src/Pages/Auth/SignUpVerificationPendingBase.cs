@@ -1,0 +1,133 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.Configuration;
+using Microsoft.JSInterop;
+using BlazorWebApp.Core;
+using CalreRio.JalriTor.ResourceModel;
+using System.Text.Json;
+using static Microsoft.AspNetCore.Components.Web.RenderMode;
+
+namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
+{
+    /// <summary>
+    /// Page shown while an e-mail address awaits verification. Each resend starts a countdown
+    /// before the button can be used again.
+    /// </summary>
+    public class SignUpVerificationPendingBase : ComponentBase
+    {
+        [Inject] protected IJSRuntime _jsRuntime { get; set; }
+        [Inject] protected NavigationManager _navManager { get; set; }
+        [Inject] protected IConfiguration _config { get; set; }
+
+        [Inject] protected UserAuth_CoreAPI_Client _userAuth_CoreAPI_Client { get; set; }
+        [Inject] protected ReturnStatusResourseModel ReturnStatusRM { get; set; }
+
+        /// <summary>
+        /// Static, so every instance of this page shares one field, and each StartTimer call
+        /// replaces it.
+        /// </summary>
+        protected static System.Timers.Timer ResendEmailTimer;
+        protected string ResendEmailButtonClass = "btn bg-gradient-warning";
+
+        protected bool disable1 = false;
+
+        protected int secondsCounter;
+
+        public void StartTimer()
+        {
+            disable1 = true;
+            ResendEmailButtonClass = "btn btn-outline-warning";
+
+            // Convert.ToInt32 turns a missing setting into 0 and throws FormatException on
+            // non-numeric text. With 60, the button re-enables on the 61st tick, about 61 s later,
+            // because the tick that finds zero is the one that re-enables it.
+            int _initialSeconds = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
+
+            secondsCounter = _initialSeconds;
+
+            ResendEmailTimer = new System.Timers.Timer(1000);
+            ResendEmailTimer.Elapsed += CountDownTimer;
+            ResendEmailTimer.Enabled = true;
+        }
+        /// <summary>
+        /// Same as StartTimer(), but the countdown length is given directly instead of read from
+        /// configuration.
+        /// </summary>
+        public void StartTimer(int customSeconds)
+        {
+            disable1 = true;
+            ResendEmailButtonClass = "btn btn-outline-warning";
+
+            int _initialSeconds = customSeconds;
+
+            secondsCounter = _initialSeconds;
+
+            ResendEmailTimer = new System.Timers.Timer(1000);
+            ResendEmailTimer.Elapsed += CountDownTimer;
+            ResendEmailTimer.Enabled = true;
+        }
+
+        public void CountDownTimer(Object source, System.Timers.ElapsedEventArgs e)
+        {
+
+            if (secondsCounter > 0)
+            {
+                secondsCounter--;
+            }
+            else
+            {
+                ResendEmailTimer.Enabled = false;
+                disable1 = false;
+                ResendEmailButtonClass = "btn bg-gradient-warning";
+            }
+            // Elapsed is raised outside the renderer's dispatcher, so the re-render goes through
+            // InvokeAsync.
+            InvokeAsync(StateHasChanged);
+        }
+
+        /// <summary>
+        /// This method works when submit button is clicked with valid credentials. 
+        /// Server-side validation part
+        /// </summary>
+        /// <returns></returns>
+        protected async Task OnResendVerificationEmail()
+        {
+            // A Code of "abc" gives "&resendVerificationId=abc".
+            string queryString = $"&resendVerificationId=" + ReturnStatusRM.Code;
+
+            // Prepare Web API endpoint to access
+            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", $"{queryString}");
+
+            var content = await response.Content.ReadAsStringAsync();
+            // The body is deserialized before the status is checked. Every status must return JSON
+            // for this model, or JsonException is thrown before the countdown starts.
+            var contentResult = JsonSerializer.Deserialize<ReturnStatusResourseModel>(content);
+
+            // Verifying Response
+            if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
+            {
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult.Status, contentResult.Title, contentResult.Message);
+            }
+
+            // Verifying Response
+            else if (response.IsSuccessStatusCode)
+            {
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult.Status, contentResult.Title, contentResult.Message);
+            }
+
+            // Verifying Response
+            else if (response.StatusCode == System.Net.HttpStatusCode.UpgradeRequired)
+            {
+            }
+
+            // Verifying Response
+            else if (!response.IsSuccessStatusCode)
+            {
+                _navManager.NavigateTo("/erroroccurred", forceLoad: false);
+
+            }
+
+            // Runs after every handled outcome, including navigation to the error page.
+            StartTimer();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.Configuration;
+using Microsoft.JSInterop;
+using BlazorWebApp.Core;
+using CalreRio.JalriTor.ResourceModel;
+using System.Text.Json;
+using static Microsoft.AspNetCore.Components.Web.RenderMode;
+
+namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
+{
+    /// <summary>
+    /// Page for an expired verification link. It offers a resend with the same countdown as the
+    /// verification-pending page.
+    /// </summary>
+    public class VerificationCodeExpiredBase : ComponentBase
+    {
+        [Inject] protected NavigationManager _navManager { get; set; }
+        [Inject] protected IJSRuntime _jsRuntime { get; set; }
+        [Inject] protected IConfiguration _config { get; set; }
+
+        [Inject] protected UserAuth_CoreAPI_Client _userAuth_CoreAPI_Client { get; set; }
+        [Inject] protected ReturnStatusResourseModel ReturnStatusRM { get; set; }
+
+        /// <summary>
+        /// Static and shared by every instance of this page, and replaced on each StartTimer call.
+        /// </summary>
+        protected static System.Timers.Timer ResendEmailTimer;
+        protected string ResendEmailButtonClass = "btn bg-gradient-warning";
+        protected bool disable1 = false;
+
+        protected int secondsCounter;
+
+        public void StartTimer()
+        {
+            disable1 = true;
+            ResendEmailButtonClass = "btn btn-outline-warning";
+
+            // Same setting as the verification-pending page. A missing value becomes 0, so the
+            // button re-enables on the first tick.
+            int _initialSeconds = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
+
+            secondsCounter = _initialSeconds;
+
+            ResendEmailTimer = new System.Timers.Timer(1000);
+            ResendEmailTimer.Elapsed += CountDownTimer;
+            ResendEmailTimer.Enabled = true;
+        }
+
+        public void CountDownTimer(Object source, System.Timers.ElapsedEventArgs e)
+        {
+
+            if (secondsCounter > 0)
+            {
+                secondsCounter--;
+            }
+            else
+            {
+                ResendEmailTimer.Enabled = false;
+                ResendEmailButtonClass = "btn bg-gradient-warning";
+                disable1 = false;
+            }
+            // The re-render goes through InvokeAsync because Elapsed is raised outside the
+            // renderer's dispatcher.
+            InvokeAsync(StateHasChanged);
+        }
+
+
+        /// <summary>
+        /// This method works when submit button is clicked with valid credentials. 
+        /// Server-side validation part
+        /// </summary>
+        /// <returns></returns>
+        protected async Task OnResendVerificationEmail()
+        {
+            string queryString = $"&resendVerificationId=" + ReturnStatusRM.Code;
+
+            // Prepare Web API endpoint to access
+            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", $"{queryString}");
+
+            // Deserialized before the status check, so a non-JSON body throws and no countdown
+            // starts.
+            var content = await response.Content.ReadAsStringAsync();
+            var contentResult = JsonSerializer.Deserialize<ReturnStatusResourseModel>(content);
+
+            // Verifying Response
+            if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
+            {
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult.Status, contentResult.Title, contentResult.Message);
+            }
+
+            // Verifying Response
+            else if (response.IsSuccessStatusCode)
+            {
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult.Status, contentResult.Title, contentResult.Message);
+            }
+
+            // Statuses other than 400 and success show nothing, but the countdown still starts.
+            StartTimer();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace CalreRio.JalriTor.WebApp.Client.Shared
+{
+    public partial class MainLayout
+    {
+    }
+}
