@@ -1,4 +1,3 @@
-using CalreRio.JalriTor.WebApp.Client.Seo;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -8,10 +8,9 @@ using System.Text.Json;
 namespace CalreRio.JalriTor.WebApp.Client.Pages
 {
     /// <summary>
-    /// Routed page whose visit is logged at the end of OnInitializedAsync; Blazor matches the route
-    /// path case-insensitively.
+    /// Page logic whose visit is logged at the end of OnInitializedAsync. It has no route of its own:
+    /// FreeSeoTrafficBotSoftware serves /free-website-traffic-bot.
     /// </summary>
-    [Route("/free-website-traffic-bot")]
     public class FreeWebsiteTrafficBot : ComponentBase
     {
         [Inject]

@@ -1,9 +1,6 @@
 using Blazored.FluentValidation;
 using BlazorWebApp.Core.CustomComponent;
-using BlazorWebApp.Core.Model;
-using BlazorWebApp.Core.Service;
 using CalreRio.JalriTor.ResourceModel;
-using CalreRio.JalriTor.ResourceModel.Common.Tracking;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -12,7 +9,6 @@ using Microsoft.JSInterop;
 using System.Text.Json;
 using CalreRio.JalriTor.WebApp.Client.Shared;
 using System.ComponentModel.DataAnnotations;
-using CalreRio.JalriTor.ResourceModel.DataModel;
 using System.Transactions;
 using Blazor.Analytics;
 

@@ -1,6 +1,0 @@
-namespace CalreRio.JalriTor.WebApp.Client.Shared
-{
-    public partial class MainLayout
-    {
-    }
-}
