@@ -117,7 +117,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             {
                 // The query fragment starts with "&" and is passed exactly as written to
                 // GetRequestAsync.
-                HttpResponseMessage responsesm = await _userAuth_CoreAPI_Client.GetRequestAsync("Infra", "LogScreen", "&url=Increase-Website-Traffic");
+                HttpResponseMessage responsesm = await _userAuth_CoreAPI_Client.GetRequestAsync("Infra", "LogScreen", "&url=Get-Social-Media-Traffic");
 
                 if (responsesm.IsSuccessStatusCode)
                 {
