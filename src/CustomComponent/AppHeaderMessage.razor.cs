@@ -33,7 +33,7 @@ public partial class AppHeaderMessage : ComponentBase
         var resultALPD = await _jsRuntime.InvokeAsync<string>("sharedController.readCookie", "HeaderMessage");
         HeaderMessage = resultALPD;
 
-        Thread.Sleep(250);
+        await Task.Delay(250);
         resultALPD = await _jsRuntime.InvokeAsync<string>("sharedController.readCookie", "CountryCode");
         CountryCode = resultALPD;
         // A null or empty cookie falls back to "XX" so the flag path always names a file.
