@@ -18,55 +18,18 @@ namespace CalreRio.JalriTor.WebApp.Tests
 {
     /// <summary>
     /// The API stand-in, called through the client's own API classes on a fresh in-process host
-    /// per test (wiki pages of two articles), on the status codes the pages branch on.
+    /// per test, on the status codes the pages branch on that no page test reaches.
     /// </summary>
     public class ApiServerTests : IDisposable
     {
-        private readonly WebApplicationFactory<Program> _host = new WebApplicationFactory<Program>()
-            .WithWebHostBuilder(builder => builder.UseSetting("ApiServer:WikiPageSize", "2"));
-        private readonly TokenAuthStateProvider _auth = new TokenAuthStateProvider(new LocalStorage());
+        private readonly WebApplicationFactory<Program> _host = new WebApplicationFactory<Program>();
+        private readonly TokenAuthStateProvider _auth = new TokenAuthStateProvider(new BrowserJS());
         private UserAuth_CoreAPI_Client _userAuth;
         private Media_API_Client _media;
-        private TraficEx_API_Client _traficEx;
 
         public ApiServerTests() => Connect(_host);
 
         public void Dispose() => _host.Dispose();
-
-        [Fact]
-        public async Task SignIn_is_refused_until_the_address_is_verified()
-        {
-            string email = NewEmail();
-            var signUp = await Read<ReturnStatusResourseModel>(await SignUp(email), HttpStatusCode.OK);
-
-            var refused = await Read<ReturnStatusResourseModel>(await SignIn(email, "pw-1"), HttpStatusCode.BadRequest);
-            Assert.Equal(("Your Email Address is not verified", signUp.Code), (refused.Title, refused.Code));
-
-            await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress",
-                "&resendVerificationId=" + refused.Code), HttpStatusCode.OK);
-            string verify = "&verificationId=" + LastLinkId();
-            await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyUserEmailAddress", verify), HttpStatusCode.OK);
-            await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyUserEmailAddress", verify), HttpStatusCode.Conflict);
-
-            var token = await Read<AuthTokenResourceModel>(await SignIn(email, "pw-1"), HttpStatusCode.OK);
-            Assert.Equal(("Tester", 0), (token.Name, token.Roles.Count));
-            Assert.True(token.ExpireOn > DateTime.UtcNow);
-        }
-
-        [Fact]
-        public async Task SignUp_with_a_taken_address_is_400()
-        {
-            string email = NewEmail();
-            await SignUp(email);
-            await Read<ReturnStatusResourseModel>(await SignUp(email), HttpStatusCode.BadRequest);
-        }
-
-        [Fact]
-        public async Task SignIn_with_a_wrong_password_is_401()
-        {
-            string email = await NewVerifiedUser();
-            await Read<ReturnStatusResourseModel>(await SignIn(email, "wrong"), HttpStatusCode.Unauthorized);
-        }
 
         [Fact]
         public async Task Unknown_links_and_codes_are_401()
@@ -81,7 +44,7 @@ namespace CalreRio.JalriTor.WebApp.Tests
         public async Task Expired_links_are_400_and_name_the_resend_code()
         {
             Connect(_host.WithWebHostBuilder(builder => builder.UseSetting("ApiServer:CodeLifetimeSeconds", "0")));
-            string email = NewEmail();
+            string email = PageTestContext.NewEmail();
             var signUp = await Read<ReturnStatusResourseModel>(await SignUp(email), HttpStatusCode.OK);
 
             var expired = await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyUserEmailAddress",
@@ -94,9 +57,14 @@ namespace CalreRio.JalriTor.WebApp.Tests
         }
 
         [Fact]
-        public async Task A_reset_link_changes_the_password_once()
+        public async Task Links_and_codes_work_once()
         {
-            string email = await NewVerifiedUser();
+            string email = PageTestContext.NewEmail();
+            await SignUp(email);
+            string verifyEmail = "&verificationId=" + LastLinkId();
+            await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyUserEmailAddress", verifyEmail), HttpStatusCode.OK);
+            await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyUserEmailAddress", verifyEmail), HttpStatusCode.Conflict);
+
             await Read<ReturnStatusResourseModel>(await ForgetPassword(email), HttpStatusCode.OK);
             string verify = "&verificationId=" + LastLinkId();
             var reset = await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyForgetPassword", verify), HttpStatusCode.OK);
@@ -104,7 +72,6 @@ namespace CalreRio.JalriTor.WebApp.Tests
 
             var change = new ChangePasswordResourseModel { Code = reset.Code, Password = "pw-2", ConfirmPassword = "pw-2" };
             await Read<ReturnStatusResourseModel>(await _userAuth.PostRequestAsync("UserAuth", "ChangePassword", Json(change)), HttpStatusCode.OK);
-            await Read<AuthTokenResourceModel>(await SignIn(email, "pw-2"), HttpStatusCode.OK);
 
             await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("UserAuth", "VerifyForgetPassword", verify), HttpStatusCode.Conflict);
             await Read<ReturnStatusResourseModel>(await _userAuth.PostRequestAsync("UserAuth", "ChangePassword", Json(change)), HttpStatusCode.Unauthorized);
@@ -119,80 +86,15 @@ namespace CalreRio.JalriTor.WebApp.Tests
             await Read<ReturnStatusResourseModel>(await _media.PostRequestAsync("Media", "SaveWikiDetails", Json(new WikiResourseModel())), HttpStatusCode.Unauthorized);
         }
 
-        [Fact]
-        public async Task A_saved_wiki_is_what_later_reads_show()
-        {
-            var config = _host.Services.GetRequiredService<IConfiguration>();
-            await SignInAs(config["ApiServer:Admin:EmailAddress"], config["ApiServer:Admin:Password"]);
-            var wiki = await Read<WikiResourseModel>(await _media.GetRequestAsync("Media", "GetWikiDetails", "&wikiId=1"), HttpStatusCode.OK);
-            wiki.WikiHeader = "Edited header";
-            wiki.Tags += ",edited";
-            await Read<ReturnStatusResourseModel>(await _media.PostRequestAsync("Media", "SaveWikiDetails", Json(wiki)), HttpStatusCode.OK);
-
-            var read = await Read<WikiResourseModel>(await _media.GetRequestAsync("Media", "GetWikiDetailsByURL", "&url=" + wiki.URL), HttpStatusCode.OK);
-            Assert.Equal("Edited header", read.WikiHeader);
-            var tagged = await Read<WikiDetailsByTagRM>(await _media.GetRequestV2Async("Media", "GetWikiDetailsByTag", "?api-version=1.2", "&pageNumber=1&wikiTag=edited"), HttpStatusCode.OK);
-            Assert.Equal(wiki.URL, Assert.Single(tagged.Wikis).URL);
-        }
-
-        [Fact]
-        public async Task Wiki_lists_are_paged_and_404_when_nothing_matches()
-        {
-            var first = await Read<WikiDetailsByTagRM>(await _media.GetRequestV2Async("Media", "GetWikiDetailsByTag", "?api-version=1.2", "&pageNumber=1&wikiTag=seo-basics"), HttpStatusCode.OK);
-            Assert.Equal((2, false, true, 2), (first.Wikis.Count, first.HasPreviousPage, first.HasNextPage, first.NextPageNumber));
-            var second = await Read<WikiDetailsByTagRM>(await _media.GetRequestV2Async("Media", "GetWikiDetailsByTag", "?api-version=1.2", "&pageNumber=2&wikiTag=seo-basics"), HttpStatusCode.OK);
-            Assert.Equal((1, true, 1, false), (second.Wikis.Count, second.HasPreviousPage, second.PreviousPageNumber, second.HasNextPage));
-
-            await Read<ReturnStatusResourseModel>(await _media.GetRequestV2Async("Media", "GetWikiDetailsByCategory", "?api-version=1.2", "&pageNumber=1&wikiCategory=internet"), HttpStatusCode.NotFound);
-            await Read<ReturnStatusResourseModel>(await _media.GetRequestAsync("Media", "GetWikiDetailsByURL", "&url=no-such-article"), HttpStatusCode.NotFound);
-        }
-
-        [Fact]
-        public async Task Public_reads_give_what_the_pages_parse()
-        {
-            var visit = await Read<ReturnStatusResourseModel>(await _userAuth.GetRequestAsync("Infra", "LogScreen", "&url=Index"), HttpStatusCode.OK);
-            Assert.Equal("1", visit.Message.Split("|")[0]);
-            Assert.False(await new Ads_API_Client(_host.CreateClient(), _auth).CanShowGoogleAds1Async());
-
-            var wikis = await Read<List<WikiResourseModel>>(await _media.GetRequestAsync("Media", "GetWikiDetailsForSitemap", ""), HttpStatusCode.OK);
-            Assert.All(wikis, w => Assert.NotNull(w.TitleSmall));
-            var sitemap = await Read<List<WikiResourseModel>>(await _media.GetRequestAsync("Media", "GetWikiTagDetailsForSitemapPage"), HttpStatusCode.OK);
-            Assert.Equal(new[] { "category", "tag", "wiki" }, sitemap.Select(w => w.Type).Distinct().Order());
-            var videos = await Read<List<VideoResourseModel>>(await _media.GetRequestAsync("Media", "GetAllVideoFans", ""), HttpStatusCode.OK);
-            Assert.All(videos, v => Assert.NotNull(v.URL2));
-        }
-
-        [Fact]
-        public async Task A_link_report_needs_a_signed_in_user_and_data()
-        {
-            var report = new LogIllegalResourseModel { Data = "Malware | page downloads a file", SomeId = "g", IllegalIType = "Illegal Link - 1" };
-            await Read<ReturnStatusResourseModel>(await _traficEx.PostRequestWithAuthAsync("TraficEx", "LogIllegalLink", Json(report), ""), HttpStatusCode.Unauthorized);
-
-            await SignInAs(await NewVerifiedUser(), "pw-1");
-            await Read<ReturnStatusResourseModel>(await _traficEx.PostRequestWithAuthAsync("TraficEx", "LogIllegalLink", Json(new LogIllegalResourseModel()), ""), HttpStatusCode.BadRequest);
-            await Read<ReturnStatusResourseModel>(await _traficEx.PostRequestWithAuthAsync("TraficEx", "LogIllegalLink", Json(report), ""), HttpStatusCode.OK);
-        }
-
-        [Fact]
-        public async Task A_contact_message_needs_every_field()
-        {
-            var message = new ContactUsResourseModel { Name = "Tester", EmailAddress = NewEmail(), Message = "Hello", IsAgreePrivacyAndSecurity = true };
-            var user = new User_CoreAPI_Client(_host.CreateClient(), _auth);
-            await Read<ReturnStatusResourseModel>(await user.PostRequestWithOutAuthAsync("Infra/", "contactus", Json(message), ""), HttpStatusCode.BadRequest);
-            message.Subject = "Question";
-            await Read<ReturnStatusResourseModel>(await user.PostRequestWithOutAuthAsync("Infra/", "contactus", Json(message), ""), HttpStatusCode.OK);
-        }
-
         private WebApplicationFactory<Program> _current;
 
         private void Connect(WebApplicationFactory<Program> host)
         {
             _current = host;
             var http = host.CreateClient();
-            (_userAuth, _media, _traficEx) = (new UserAuth_CoreAPI_Client(http, _auth), new Media_API_Client(http, _auth), new TraficEx_API_Client(http, _auth));
+            (_userAuth, _media) = (new UserAuth_CoreAPI_Client(http, _auth), new Media_API_Client(http, _auth));
         }
 
-        private static string NewEmail() => Guid.NewGuid().ToString("N") + "@test.example";
 
         /// <summary>The id at the end of the last link the stand-in "e-mailed".</summary>
         private string LastLinkId() => _current.Services.GetRequiredService<Accounts>().SentLinks.Last().Split('/').Last();
@@ -210,7 +112,7 @@ namespace CalreRio.JalriTor.WebApp.Tests
 
         private async Task<string> NewVerifiedUser()
         {
-            string email = NewEmail();
+            string email = PageTestContext.NewEmail();
             await SignUp(email);
             await _userAuth.GetRequestAsync("UserAuth", "VerifyUserEmailAddress", "&verificationId=" + LastLinkId());
             return email;
@@ -232,26 +134,6 @@ namespace CalreRio.JalriTor.WebApp.Tests
             var body = JsonSerializer.Deserialize<T>(await response.Content.ReadAsStringAsync());
             Assert.NotNull(body);
             return body;
-        }
-
-        /// <summary>The browser's localStorage, all TokenAuthStateProvider asks of JS.</summary>
-        private sealed class LocalStorage : IJSRuntime
-        {
-            private string _item;
-
-            public ValueTask<T> InvokeAsync<T>(string identifier, object[] args)
-            {
-                _item = identifier switch
-                {
-                    "localStorage.setItem" => (string)args[1],
-                    "localStorage.removeItem" => null,
-                    _ => _item
-                };
-                return ValueTask.FromResult(identifier == "localStorage.getItem" ? (T)(object)_item : default);
-            }
-
-            public ValueTask<T> InvokeAsync<T>(string identifier, CancellationToken cancellationToken, object[] args)
-                => InvokeAsync<T>(identifier, args);
         }
     }
 }

@@ -1,0 +1,153 @@
+using System.Net;
+using System.Text;
+using BlazorWebApp.Core;
+using Bunit;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace CalreRio.JalriTor.WebApp.Tests
+{
+    /// <summary>
+    /// The site's other jobs: contact form, referral and report links, wiki, videos, sitemap and
+    /// the error pages.
+    /// </summary>
+    public class ContentPageTests : PageTestContext
+    {
+        [Fact]
+        public void The_contact_form_shows_the_rules_then_sends_the_message()
+        {
+            var app = RenderAt("/contactus");
+            WaitForText(app, "txtSubject");
+            Submit(app, "form:has(#txtSubject)");
+            Assert.Equal(5, app.FindAll(".validation-message").Count);
+            Assert.DoesNotContain(Sent, s => s.Contains("contactus"));
+
+            Fill(app,
+                ("#txtName", "Ann"),
+                ("#txtEmailAddress", "ann@test.example"),
+                ("#txtSubject", "A question"),
+                ("#txtMessage", "How do I add a website?"),
+                ("#checkTermsAndCondition", true));
+            Submit(app, "form:has(#txtSubject)");
+
+            app.WaitForAssertion(() => Assert.Equal("success", LastPopup[0]));
+            WaitForPath(app, "/");
+        }
+
+        [Fact]
+        public void A_referral_link_is_logged_kept_and_sent_with_the_next_sign_up()
+        {
+            var app = RenderAt("/refer?referralid=abc");
+            WaitForPath(app, "/signup");
+            Assert.Contains(Sent, s => s.StartsWith("GET /Infra/LogScreen?") && s.Contains("&Referralid=abc"));
+            Assert.Equal("abc", Browser.LocalStorage["ParinturaiKuriyitu"]);
+
+            SignUpOnPage(app, NewEmail());
+            app.WaitForAssertion(() => Assert.Contains(Sent, s => s.StartsWith("POST /UserAuth/SignUpUser") && s.Contains("\"ReferralId\":\"abc\"")));
+        }
+
+        [Fact]
+        public async Task A_signed_in_user_reports_a_link_once_category_and_description_are_given()
+        {
+            await SignInAs(await NewVerifiedUser());
+            var app = OpenReportPage();
+            Submit(app, "form:has(#issueDescription)");
+            app.WaitForAssertion(() => Assert.Equal("Please provide valid Link Catagory", LastPopup[2]));
+
+            Fill(app,
+                ("#sltLinkCategory", "Browser Mining"),
+                ("#issueDescription", "too short"));
+            Submit(app, "form:has(#issueDescription)");
+            app.WaitForAssertion(() => Assert.StartsWith("Please provide valid Description", (string)LastPopup[2]));
+
+            Fill(app, ("#issueDescription", "The page keeps loading mining scripts."));
+            Submit(app, "form:has(#issueDescription)");
+            app.WaitForAssertion(() => Assert.Equal("success", LastPopup[0]));
+            WaitForPath(app, "/");
+        }
+
+        [Fact]
+        public void A_signed_out_report_goes_to_access_denied()
+        {
+            var app = OpenReportPage();
+            Fill(app,
+                ("#sltLinkCategory", "Browser Mining"),
+                ("#issueDescription", "The page keeps loading mining scripts."));
+            Submit(app, "form:has(#issueDescription)");
+            WaitForPath(app, "/accessdenied");
+        }
+
+        [Theory]
+        [InlineData("/wiki", "What is SEO?")]
+        [InlineData("/wiki/category/seo", "On-Page SEO Checklist")]
+        [InlineData("/wiki/what-is-seo", "Search Engine Optimization (SEO)")]
+        [InlineData("/jalritor-videos", "Add Your First Website")]
+        [InlineData("/jalritor-fans-videos", "My First Month of Free Traffic")]
+        [InlineData("/sitemap", "wiki/tag/seo-basics")]
+        public void Content_pages_show_what_the_API_holds(string path, string text)
+        {
+            WaitForText(RenderAt(path), text);
+        }
+
+        [Fact]
+        public void Tag_pages_are_paged()
+        {
+            Api = Api.WithWebHostBuilder(builder => builder.UseSetting("ApiServer:WikiPageSize", "2"));
+            var app = RenderAt("/wiki/tag/seo-basics");
+            WaitForText(app, "wiki/tag/seo-basics/2");
+            app = RenderAt("/wiki/tag/seo-basics/2");
+            WaitForText(app, "On-Page SEO Checklist");
+            Assert.DoesNotContain("What is SEO?", app.Markup);
+        }
+
+        [Theory]
+        [InlineData("/wiki/no-such-article")]
+        [InlineData("/wiki/category/internet")]
+        public void Wiki_pages_with_nothing_to_show_go_to_not_found(string path)
+        {
+            WaitForPath(RenderAt(path), "/pagenotfound");
+        }
+
+        [Fact]
+        public void A_page_whose_API_fails_goes_to_the_error_page()
+        {
+            Services.AddScoped(sp => new Media_API_Client(new HttpClient(new Failing()) { BaseAddress = new Uri("http://127.0.0.1/") },
+                sp.GetRequiredService<TokenAuthStateProvider>()));
+            WaitForPath(RenderAt("/jalritor-videos"), "/erroroccurred");
+        }
+
+        [Theory]
+        [InlineData("/upgradeRequired", "App Updated!")]
+        [InlineData("/accessdenied", "Access Denied!")]
+        [InlineData("/erroroccurred", "Application Error Occurred.")]
+        [InlineData("/pagenotfound", "Erm. Page not found")]
+        [InlineData("/no/such/page", "Erm. Page not found")]
+        [InlineData("/online-word-counter", "Erm. Page not found")]
+        [InlineData("/adblocked.html", "Ads or Trackers are blocked!")]
+        [InlineData("/pageunderconstruction", "Page Under Construction!")]
+        [InlineData("/websiteundermaintenance", "Under Maintenance!")]
+        [InlineData("/sitemap.xml", "HTML Sitemap for Jalritor.com")]
+        [InlineData("/robots.txt", "HTML Sitemap for Jalritor.com")]
+        [InlineData("/ads.txt", "HTML Sitemap for Jalritor.com")]
+        public void Fixed_pages_open_with_their_content(string path, string text)
+        {
+            WaitForText(RenderAt(path), text);
+        }
+
+        private IRenderedComponent<CalreRio.JalriTor.WebApp.Client.App> OpenReportPage()
+        {
+            string link = Convert.ToBase64String(Encoding.UTF8.GetBytes("https://reported.example/page"));
+            var app = RenderAt("/reportTraficExLink/1/0f8fad5b-d9cb-469f-a165-70867728950e/" + link);
+            WaitForText(app, "https://reported.example/page");
+            return app;
+        }
+
+        private sealed class Failing : HttpMessageHandler
+        {
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+                => Task.FromResult(new HttpResponseMessage(HttpStatusCode.InternalServerError));
+        }
+    }
+}
