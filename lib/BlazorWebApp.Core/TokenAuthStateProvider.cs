@@ -37,7 +37,10 @@ namespace BlazorWebApp.Core
                 await _jsRuntime.InvokeVoidAsync("localStorage.setItem", StorageKey, JsonSerializer.Serialize(model));
             }
 
-            NotifyAuthenticationStateChanged(GetAuthenticationStateAsync());
+            // Handed on complete: a pending task would have the router render the page it is
+            // leaving once more while the new state is read.
+            var state = await GetAuthenticationStateAsync();
+            NotifyAuthenticationStateChanged(Task.FromResult(state));
         }
 
         public async Task<string> GetTokenAsync()

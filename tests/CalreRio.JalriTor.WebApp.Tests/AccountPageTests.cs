@@ -69,7 +69,10 @@ namespace CalreRio.JalriTor.WebApp.Tests
             WaitForText(app, "Welcome, Tester");
             Assert.Contains("btnSignOut2", app.Markup);
 
+            Navigation.NavigateTo("/wiki");
+            WaitForText(app, "What is SEO?");
             Click(app, "#btnSignOut2");
+            WaitForPath(app, "/signin");
             app.WaitForAssertion(() => Assert.Empty(Browser.LocalStorage));
             Assert.Contains(Browser.Calls, c => c.Identifier == "sharedController.redirectTo" && (string)c.Args[0] == "signin");
             app.WaitForAssertion(() => Assert.DoesNotContain("btnSignOut2", app.Markup));

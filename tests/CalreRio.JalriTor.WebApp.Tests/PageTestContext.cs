@@ -39,6 +39,7 @@ namespace CalreRio.JalriTor.WebApp.Tests
                 .AddJsonFile(Path.Combine(AppContext.BaseDirectory, "client", "appsettings.json")).Build();
             Services.AddSingleton<IConfiguration>(config);
             Services.AddSingleton<IJSRuntime>(Browser);
+            Browser.RedirectTo = url => Navigation.NavigateTo(url);
             Services.AddSingleton(new LazyAssemblyLoader(Browser));
             Services.AddSingleton<ReturnStatusResourseModel>();
             // In place of bUnit's placeholders, the authorization the app itself uses.
@@ -157,11 +158,14 @@ namespace CalreRio.JalriTor.WebApp.Tests
     }
 
     /// <summary>
-    /// The browser's side of JS interop: localStorage kept in a dictionary, every call recorded.
+    /// The browser's side of JS interop: localStorage kept in a dictionary, redirects handed to the
+    /// router, every call recorded.
     /// </summary>
     public sealed class BrowserJS : IJSRuntime
     {
         public readonly Dictionary<string, string> LocalStorage = new Dictionary<string, string>();
+        /// <summary>Where the page script sends the router.</summary>
+        public Action<string> RedirectTo;
         public readonly ConcurrentQueue<(string Identifier, object[] Args)> Calls = new ConcurrentQueue<(string, object[])>();
 
         public ValueTask<T> InvokeAsync<T>(string identifier, object[] args)
@@ -176,6 +180,9 @@ namespace CalreRio.JalriTor.WebApp.Tests
                     break;
                 case "localStorage.removeItem":
                     LocalStorage.Remove((string)args[0]);
+                    break;
+                case "sharedController.redirectTo":
+                    RedirectTo?.Invoke((string)args[0]);
                     break;
             }
             return ValueTask.FromResult(default(T));

@@ -75,7 +75,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             }
             else
             {
-                ResendEmailTimer.Enabled = false;
+                ((System.Timers.Timer)source).Enabled = false;
                 disable1 = false;
                 ResendEmailButtonClass = "btn bg-gradient-warning";
             }

@@ -55,7 +55,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             }
             else
             {
-                ResendEmailTimer.Enabled = false;
+                ((System.Timers.Timer)source).Enabled = false;
                 ResendEmailButtonClass = "btn bg-gradient-warning";
                 disable1 = false;
             }

@@ -20,9 +20,13 @@ var blogController = (function () {
         }).join("");
     }
 
-    // InputTextArea binds on "change", so each write is followed by one.
+    // InputTextArea binds on "change", so each write is followed by one. A change that comes after
+    // the page has gone has nowhere to go.
     function writeHidden(id, value) {
         var textarea = document.getElementById(id);
+        if (!textarea) {
+            return;
+        }
         textarea.value = value;
         textarea.dispatchEvent(new Event("change", { bubbles: true }));
     }
@@ -55,6 +59,7 @@ var blogController = (function () {
                 var editor = new EditorJS({
                     holder: "editorjs-WCJson" + n,
                     data: parseOrEmpty(json),
+                    tools: { header: Header, list: EditorjsList },
                     logLevel: "ERROR",
                     onChange: function () {
                         editor.save().then(function (output) {
