@@ -78,9 +78,12 @@ var sharedController = (function () {
             return "xs";
         },
 
-        // The router shows the page, so a message opened right after stays on screen.
+        // The router shows the page, so a message opened right after stays on screen. A page that
+        // is already there (an [Authorize] page may have sent the user on first) is not loaded twice.
         redirectTo: function (url) {
-            Blazor.navigateTo(url);
+            if (new URL(url, document.baseURI).href !== location.href) {
+                Blazor.navigateTo(url);
+            }
         },
 
         reloadPage: function () {
