@@ -1,6 +1,5 @@
 using System.Security.Cryptography;
 using CalreRio.JalriTor.ResourceModel.UserAuth;
-using FluentValidation;
 using static CalreRio.JalriTor.ApiServer.Program;
 
 namespace CalreRio.JalriTor.ApiServer
@@ -307,12 +306,6 @@ namespace CalreRio.JalriTor.ApiServer
             string link = _appUrl + path;
             SentLinks.Add(link);
             _logger.LogInformation("E-mail to {EmailAddress}, {Subject}: {Link}", account.EmailAddress, subject, link);
-        }
-
-        private static IResult Invalid<T>(AbstractValidator<T> validator, T model) where T : class, new()
-        {
-            var result = validator.Validate(model ?? new T());
-            return result.IsValid ? null : Reply(400, "warning", "Invalid data", result.Errors[0].ErrorMessage);
         }
     }
 }

@@ -51,10 +51,9 @@ namespace CalreRio.JalriTor.ApiServer
 
         public IResult ContactUs(ContactUsResourseModel model)
         {
-            var result = new ContactUsValidator().Validate(model ?? new ContactUsResourseModel());
-            if (!result.IsValid)
+            if (Invalid(new ContactUsValidator(), model) is { } invalid)
             {
-                return Reply(400, "warning", "Invalid data", result.Errors[0].ErrorMessage);
+                return invalid;
             }
 
             lock (_lock)

@@ -12,6 +12,7 @@ using CalreRio.JalriTor.ResourceModel;
 using CalreRio.JalriTor.ResourceModel.Home;
 using CalreRio.JalriTor.ResourceModel.Media;
 using CalreRio.JalriTor.ResourceModel.UserAuth;
+using FluentValidation;
 using System.Security.Cryptography;
 using System.Text.Json.Serialization;
 
@@ -95,6 +96,15 @@ namespace CalreRio.JalriTor.ApiServer
         /// A random opaque id for tokens, links and codes.
         /// </summary>
         public static string NewCode() => Convert.ToHexString(RandomNumberGenerator.GetBytes(24)).ToLowerInvariant();
+
+        /// <summary>
+        /// A 400 with the validator's first message, or null when the model passes.
+        /// </summary>
+        public static IResult Invalid<T>(AbstractValidator<T> validator, T model) where T : class, new()
+        {
+            var result = validator.Validate(model ?? new T());
+            return result.IsValid ? null : Reply(400, "warning", "Invalid data", result.Errors[0].ErrorMessage);
+        }
 
         private static IResult SignInRequired()
             => Reply(401, "error", "Sign in required", "Please sign in with an account that may do this.");
