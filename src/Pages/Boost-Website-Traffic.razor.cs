@@ -119,7 +119,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             builder.AddMarkupContent(25, "\r\n    ");
             // The path id is referenced by all six use elements. Another element on the page with
             // the same id would change what they draw.
-            builder.AddMarkupContent(26, "<div class=\"position-absolute w-100 z-index-1 bottom-0\"><svg class=\"waves\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\"><defs><path id=\"gentle-wave-3\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n            <g class=\"moving-waves\"><use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"-1\" fill=\"rgba(251,251,251,0.40\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"3\" fill=\"rgba(251,251,251,0.35)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"5\" fill=\"rgba(251,251,251,0.25)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"8\" fill=\"rgba(251,251,251,0.20)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"13\" fill=\"rgba(251,251,251,0.15)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"16\" fill=\"rgba(251,251,251,0.95\"></use></g></svg></div>");
+            builder.AddMarkupContent(26, "<div class=\"position-absolute w-100 z-index-1 bottom-0\"><svg class=\"waves\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\"><defs><path id=\"gentle-wave-3\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n            <g class=\"moving-waves\"><use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"-1\" fill=\"rgba(251,251,251,0.40)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"3\" fill=\"rgba(251,251,251,0.35)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"5\" fill=\"rgba(251,251,251,0.25)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"8\" fill=\"rgba(251,251,251,0.20)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"13\" fill=\"rgba(251,251,251,0.15)\"></use>\r\n                <use xlink:href=\"#gentle-wave-3\" x=\"48\" y=\"16\" fill=\"rgba(251,251,251,0.95)\"></use></g></svg></div>");
             // Closes the header, which also contains the wave block.
             builder.CloseElement();
             #endregion
@@ -582,7 +582,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             SeoModel.SiteName = "Boost Website Traffic for Free - Jalritor.com";
             SeoModel.OgType = "website";
             SeoModel.OgImageURL = _config["PagesAppURL"] + "assets/img/boost-website-traffic-for-free/boost-your-website-traffic-for-free.jpg";
-            SeoModel.OgImageType = "image/jpg";
+            SeoModel.OgImageType = "image/jpeg";
             // Declared size of the image at OgImageURL, 1084 wide by 610 high. Both values change
             // together if the image is replaced.
             SeoModel.OgImageHeight = "610";

@@ -157,12 +157,12 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // copies, and the last one drawn, at full opacity, sits on top.
             builder.AddMarkupContent(21, "\r\n\r\n        "
                 + "<div class=\"position-absolute w-100 z-index-1 bottom-0\"><svg class=\"waves\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\"><defs><path id=\"gentle-wave-2\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n"
-                + "                <g class=\"moving-waves\"><use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.40\"></use>\r\n"
+                + "                <g class=\"moving-waves\"><use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.40)\"></use>\r\n"
                 + "                    <use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"3\" fill=\"rgba(255,255,255,0.35)\"></use>\r\n"
                 + "                    <use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"5\" fill=\"rgba(255,255,255,0.25)\"></use>\r\n"
                 + "                    <use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"8\" fill=\"rgba(255,255,255,0.20)\"></use>\r\n"
                 + "                    <use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"13\" fill=\"rgba(255,255,255,0.15)\"></use>\r\n"
-                + "                    <use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"16\" fill=\"rgba(255,255,255,1\"></use></g></svg></div>");
+                + "                    <use xlink:href=\"#gentle-wave-2\" x=\"48\" y=\"16\" fill=\"rgba(255,255,255,1)\"></use></g></svg></div>");
             // This closes the page-header div, and the next line closes the header.
             builder.CloseElement();
             builder.CloseElement();
@@ -601,7 +601,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // This builds the same folder path as PageImageURL, so the same trailing-slash rule
             // for PagesAppURL applies.
             SeoModel.OgImageURL = _config["PagesAppURL"] + "assets/img/drive-traffic-to-your-website/Jalritor-Drive-Traffic-to-Your-Website.jpg";
-            SeoModel.OgImageType = "image/jpg";
+            SeoModel.OgImageType = "image/jpeg";
             // This declares the Open Graph image size as 1920 by 1080, a 16:9 ratio. Keep these
             // values in step with the file at OgImageURL.
             SeoModel.OgImageHeight = "1080";

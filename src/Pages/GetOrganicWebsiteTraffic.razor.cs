@@ -194,7 +194,6 @@ public class GetOrganicWebsiteTraffic : ComponentBase, IDisposable
         builder.CloseElement();
         builder.CloseElement();
         builder.CloseElement();
-        builder.CloseElement();
         builder.AddMarkupContent(218, "\r\n    ");
 
         // A new row inside the same container. The header row above was closed along with its
@@ -253,6 +252,8 @@ public class GetOrganicWebsiteTraffic : ComponentBase, IDisposable
         builder.CloseElement();
         builder.CloseElement();
         builder.CloseElement();
+        builder.CloseElement();
+        // Closes the section.
         builder.CloseElement();
     }
 
@@ -624,7 +625,7 @@ public class GetOrganicWebsiteTraffic : ComponentBase, IDisposable
         SeoModel.OgType = "website";
         // Builds the same folder path as PageImageURL. Keep the two in step.
         SeoModel.OgImageURL = _config["PagesAppURL"] + "assets/img/get-organic-website-traffic/Real-Website-Traffic-Generator.jpg";
-        SeoModel.OgImageType = "image/jpg";
+        SeoModel.OgImageType = "image/jpeg";
         // Height and width are passed as strings. They must match the real pixel size of the image
         // file, which is 934 wide by 660 high here.
         SeoModel.OgImageHeight = "660";

@@ -84,7 +84,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // PagesAppURL also needs a trailing slash. This is the same folder that PageImage uses
             // for every other picture on the page.
             SeoModel.OgImageURL = _config["PagesAppURL"] + "assets/img/get-social-media-traffic/Get-Social-Media-Traffic.jpg";
-            SeoModel.OgImageType = "image/jpg";
+            SeoModel.OgImageType = "image/jpeg";
             // The dimensions are strings. They describe a 1500 × 857 pixel image, a ratio of about
             // 1.75 to 1, and must change whenever the image file changes.
             SeoModel.OgImageHeight = "857";

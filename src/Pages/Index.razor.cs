@@ -738,7 +738,7 @@ public class Index : ComponentBase
         SignUpSeoModel.SiteName = @"boosts visitors to websites and blogs";
         SignUpSeoModel.OgType = "website";
         SignUpSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/HomePage/FREE-internet-Traffic-Generator-7.jpg";
-        SignUpSeoModel.OgImageType = "image/jpg";
+        SignUpSeoModel.OgImageType = "image/jpeg";
         SignUpSeoModel.OgImageHeight = "660";
         SignUpSeoModel.OgImageWidth = "934";
         SignUpSeoModel.OgImageURLAlt = @"The new innovation in page promotion through automatic traffic exchange";

@@ -72,7 +72,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             SeoModel.SiteName = "Free Website Traffic Bot with Free Website Traffic Generator";
             SeoModel.OgType = "website";
             SeoModel.OgImageURL = _config["PagesAppURL"] + "assets/img/boost-website-traffic-for-free/free-website-traffic-bot.jpg";
-            SeoModel.OgImageType = "image/jpg";
+            SeoModel.OgImageType = "image/jpeg";
             SeoModel.OgImageHeight = "1254";
             SeoModel.OgImageWidth = "1893";
             SeoModel.OgImageURLAlt = "Free Website Traffic Bot with Free Website Traffic Generator";

@@ -36,9 +36,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Shared
         private void RenderHeadContent(RenderTreeBuilder builder)
         {
             var created = SeoModelData.CreatedDate;
-            // The modified time is derived as 20 hours before creation, e.g. created at 02:00
-            // gives 06:00 on the previous day.
-            var modified = created.AddHours(-20d);
+            // The modified time is derived as 20 hours after creation, e.g. created at 06:00 on
+            // one day gives 02:00 on the next.
+            var modified = created.AddHours(20d);
 
             AddTag(builder, 6, "meta", "name", "description", "content", SeoModelData.Description);
             AddTag(builder, 10, "link", "rel", "canonical", "href", SeoModelData.CanonicalURL);

@@ -21,7 +21,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Shared
     /// nested RenderFragment and each region opened by AddDropdownMenu has its own numbering that
     /// starts again at 0.
     /// </summary>
-    public class NavMenu : ComponentBase
+    public class NavMenu : ComponentBase, IDisposable
     {
         /// <summary>
         /// Set only during initialization and false until the ads check returns. It decides whether
@@ -90,10 +90,15 @@ namespace CalreRio.JalriTor.WebApp.Client.Shared
             }
 
             // Runs the ad click setup again after every in-app navigation, whether or not ads are
-            // shown. The handler reads AppURL and the config key each time it fires.
-            Navigation.LocationChanged += (o, e) => _jsRuntime.InvokeVoidAsync("sharedController.setupAdClickEvent",
-                _config["Auth:PayanpattuPatippu"], AppURL);
+            // shown. The handler reads AppURL and the config key each time it fires, and is
+            // detached when this menu goes.
+            Navigation.LocationChanged += SetupAdClickEvent;
         }
+
+        private void SetupAdClickEvent(object o, LocationChangedEventArgs e) => _jsRuntime.InvokeVoidAsync("sharedController.setupAdClickEvent",
+            _config["Auth:PayanpattuPatippu"], AppURL);
+
+        public void Dispose() => Navigation.LocationChanged -= SetupAdClickEvent;
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
@@ -508,7 +513,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Shared
             $"<div class=\"col-4\" {ScopeAttribute}>" +
             DemoHeaderMarkup("Extra", "justify-content-cente align-items-center px-0", " ps-0") +
             DemoSpanLinkMarkup("/pageunderconstruction", "Under Construction") +
-            DemoSpanLinkMarkup("websiteundermaintenance", "Under Maintenance") +
+            DemoSpanLinkMarkup("/websiteundermaintenance", "Under Maintenance") +
             DemoSpanLinkMarkup("/devToolsNotAllowed.html", "DevToolsNotAllowed") +
             DemoSpanLinkMarkup("/adblocked.html", "Adblocked") +
             "</div></div></div></div>";

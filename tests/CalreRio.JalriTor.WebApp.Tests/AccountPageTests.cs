@@ -1,6 +1,9 @@
+using System.Net;
+using BlazorWebApp.Core;
 using Bunit;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using App = CalreRio.JalriTor.WebApp.Client.App;
 
@@ -56,6 +59,28 @@ namespace CalreRio.JalriTor.WebApp.Tests
 
             await SignUp();
             WaitForPath(RenderAt("/verifyuseremailaddress/" + LastLinkId), "/verificationcodeexpired");
+        }
+
+        [Fact]
+        public async Task The_expired_id_page_resends_the_link_for_the_id_it_was_opened_with()
+        {
+            await SignUp();
+            var app = RenderAt("/signUpVerificationIdExpired/" + LastResendId);
+            WaitForText(app, "Resend Email");
+            Click(app, "button:contains('Resend Email')");
+            app.WaitForAssertion(() => Assert.Equal(2, Accounts.SentLinks.Count));
+            app.WaitForAssertion(() => Assert.Equal("success", LastPopup[0]));
+        }
+
+        [Fact]
+        public void A_resend_the_API_fails_with_no_body_goes_to_the_error_page()
+        {
+            Services.AddScoped(sp => new UserAuth_CoreAPI_Client(new HttpClient(new Answering(HttpStatusCode.BadGateway)) { BaseAddress = new Uri("http://127.0.0.1/") },
+                sp.GetRequiredService<TokenAuthStateProvider>()));
+            var app = RenderAt("/signUpVerificationIdExpired/an-id");
+            WaitForText(app, "Resend Email");
+            Click(app, "button:contains('Resend Email')");
+            WaitForPath(app, "/erroroccurred");
         }
 
         [Fact]
@@ -129,6 +154,22 @@ namespace CalreRio.JalriTor.WebApp.Tests
             app.WaitForAssertion(() => Assert.Contains(Sent, s => s.StartsWith("POST /Media/SaveWikiDetails")));
 
             WaitForText(RenderAt("/wiki/" + url), "An edited title");
+        }
+
+        [Fact]
+        public async Task A_wiki_save_the_API_refuses_shows_why_or_goes_to_access_denied()
+        {
+            await SignInAsAdministrator();
+            var app = RenderAt("/EditWiki78945/1");
+            app.WaitForAssertion(() => Assert.NotEmpty(app.FindAll("form input")[0].GetAttribute("value")));
+            Fill(app, ("form .col-6 > div:nth-of-type(3) > input", ""));
+            Click(app, "#submitSignIn");
+            app.WaitForAssertion(() => Assert.Equal("warning", LastPopup[0]));
+            Assert.EndsWith("/EditWiki78945/1", Navigation.Uri);
+
+            Browser.LocalStorage.Clear();
+            Click(app, "#submitSignIn");
+            WaitForPath(app, "/accessdenied");
         }
 
         [Fact]

@@ -2,9 +2,13 @@ using System.Net;
 using System.Text;
 using BlazorWebApp.Core;
 using Bunit;
+using Bunit.TestDoubles;
+using CalreRio.JalriTor.ResourceModel.Media;
+using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using System.Text.Json;
 using Xunit;
 
 namespace CalreRio.JalriTor.WebApp.Tests
@@ -69,6 +73,12 @@ namespace CalreRio.JalriTor.WebApp.Tests
         }
 
         [Fact]
+        public void A_reported_link_whose_Base64_holds_a_slash_is_shown_whole()
+        {
+            OpenReportPage("https://reported.example/page?a=1");
+        }
+
+        [Fact]
         public void A_signed_out_report_goes_to_access_denied()
         {
             var app = OpenReportPage();
@@ -92,14 +102,47 @@ namespace CalreRio.JalriTor.WebApp.Tests
         }
 
         [Fact]
-        public void Tag_pages_are_paged()
+        public void Tag_and_category_pages_are_paged_and_their_links_load_the_page_they_name()
         {
-            Api = Api.WithWebHostBuilder(builder => builder.UseSetting("ApiServer:WikiPageSize", "2"));
+            Api = Api.WithWebHostBuilder(builder => builder.UseSetting("ApiServer:WikiPageSize", "1"));
             var app = RenderAt("/wiki/tag/seo-basics");
             WaitForText(app, "wiki/tag/seo-basics/2");
-            app = RenderAt("/wiki/tag/seo-basics/2");
+            // The bare address is page one: the page does not navigate to it again.
+            Assert.Single(((BunitNavigationManager)Navigation).History);
+            app = RenderAt("/wiki/tag/seo-basics/3");
             WaitForText(app, "On-Page SEO Checklist");
             Assert.DoesNotContain("What is SEO?", app.Markup);
+
+            // A link within the app keeps the page and changes only its parameters.
+            Navigation.NavigateTo("/wiki/tag/seo-basics/2");
+            WaitForText(app, "What is SEO?");
+            Assert.DoesNotContain("On-Page SEO Checklist", app.Markup);
+            Navigation.NavigateTo("/wiki/category/seo/2");
+            WaitForText(app, "On-Page SEO Checklist");
+            Navigation.NavigateTo("/wiki/category/website-traffic/2");
+            WaitForText(app, "How to Increase Organic Traffic");
+            Assert.DoesNotContain("On-Page SEO Checklist", app.Markup);
+        }
+
+        [Fact]
+        public void A_link_to_another_wiki_article_shows_that_article()
+        {
+            var app = RenderAt("/wiki/what-is-seo");
+            WaitForText(app, "Search Engine Optimization (SEO)");
+            Navigation.NavigateTo("/wiki/on-page-seo-checklist");
+            WaitForText(app, "Title and description");
+        }
+
+        [Fact]
+        public void A_tag_page_shows_an_article_that_has_no_tags()
+        {
+            string body = JsonSerializer.Serialize(new WikiDetailsByTagRM
+            {
+                Wikis = { new WikiSlimResourseModel { WikiId = 9, Title = "Untagged article", URL = "untagged", Tags = "" } }
+            });
+            Services.AddScoped(sp => new Media_API_Client(new HttpClient(new Answering(HttpStatusCode.OK, body)) { BaseAddress = new Uri("http://127.0.0.1/") },
+                sp.GetRequiredService<TokenAuthStateProvider>()));
+            WaitForText(RenderAt("/wiki/tag/seo-basics"), "Untagged article");
         }
 
         [Theory]
@@ -110,10 +153,39 @@ namespace CalreRio.JalriTor.WebApp.Tests
             WaitForPath(RenderAt(path), "/pagenotfound");
         }
 
+        [Theory]
+        [InlineData("/blog/8-easy-and-secret-ways-to-increase-website-or-blog-traffic")]
+        [InlineData("/blog/7-twitter-marketing-pro-tips-tactics-for-your-online-business")]
+        public void A_blog_post_opened_at_a_fragment_loads_its_own_structured_data_and_is_modified_after_publishing(string path)
+        {
+            var head = Render<HeadOutlet>();
+            var app = RenderAt(path + "#comments");
+            app.WaitForAssertion(() => Assert.Contains(Browser.Calls, c => c.Identifier == "blogController.addMicroDataToBlogPost"
+                && (string)c.Args[0] == "MicroData" + path.Substring("/blog".Length) + ".json"));
+            Assert.EndsWith(path + "#comments", Navigation.Uri);
+            string published = head.Find("meta[property='article:published_time']").GetAttribute("content").TrimEnd('Z');
+            string modified = head.Find("meta[property='article:modified_time']").GetAttribute("content");
+            Assert.True(string.CompareOrdinal(modified, published) > 0, modified + " is before " + published);
+        }
+
+        [Fact]
+        public void Landing_pages_keep_their_rows_in_the_container_and_close_their_wave_colours()
+        {
+            var app = RenderAt("/get-organic-website-traffic");
+            WaitForText(app, "Real Free Traffic For Your Website");
+            var section = app.FindAll("section").Single(s => s.QuerySelector("h3")?.TextContent == "Real Free Traffic For Your Website");
+            Assert.Equal(new[] { "container" }, section.Children.Select(c => c.ClassName));
+            Assert.Equal(3, section.Children[0].Children.Count(c => c.ClassList.Contains("row")));
+
+            app = RenderAt("/boost-website-traffic");
+            WaitForText(app, "moving-waves");
+            Assert.All(app.FindAll("use[fill]"), use => Assert.EndsWith(")", use.GetAttribute("fill")));
+        }
+
         [Fact]
         public void A_page_whose_API_fails_goes_to_the_error_page()
         {
-            Services.AddScoped(sp => new Media_API_Client(new HttpClient(new Failing()) { BaseAddress = new Uri("http://127.0.0.1/") },
+            Services.AddScoped(sp => new Media_API_Client(new HttpClient(new Answering(HttpStatusCode.InternalServerError)) { BaseAddress = new Uri("http://127.0.0.1/") },
                 sp.GetRequiredService<TokenAuthStateProvider>()));
             WaitForPath(RenderAt("/jalritor-videos"), "/erroroccurred");
         }
@@ -136,18 +208,12 @@ namespace CalreRio.JalriTor.WebApp.Tests
             WaitForText(RenderAt(path), text);
         }
 
-        private IRenderedComponent<CalreRio.JalriTor.WebApp.Client.App> OpenReportPage()
+        private IRenderedComponent<CalreRio.JalriTor.WebApp.Client.App> OpenReportPage(string url = "https://reported.example/page")
         {
-            string link = Convert.ToBase64String(Encoding.UTF8.GetBytes("https://reported.example/page"));
+            string link = Convert.ToBase64String(Encoding.UTF8.GetBytes(url));
             var app = RenderAt("/reportTraficExLink/1/0f8fad5b-d9cb-469f-a165-70867728950e/" + link);
-            WaitForText(app, "https://reported.example/page");
+            WaitForText(app, url);
             return app;
-        }
-
-        private sealed class Failing : HttpMessageHandler
-        {
-            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-                => Task.FromResult(new HttpResponseMessage(HttpStatusCode.InternalServerError));
         }
     }
 }

@@ -14,6 +14,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.JSInterop;
 using System.Collections.Concurrent;
+using System.Net;
 using System.Net.Http.Json;
 using Xunit;
 
@@ -113,14 +114,18 @@ namespace CalreRio.JalriTor.WebApp.Tests
         /// <summary>The arguments of the last popup the page showed.</summary>
         protected object[] LastPopup => Browser.Calls.Last(c => c.Identifier == "sharedController.showSweetAlertPopup").Args;
 
+        /// <summary>The id that has the last account's verification link sent again.</summary>
+        protected string LastResendId { get; private set; }
+
         /// <summary>A new account, not yet verified, with the password "pw-1".</summary>
         protected async Task<string> SignUp()
         {
             string email = NewEmail();
-            await ApiClient().PostAsJsonAsync("UserAuth/SignUpUser", new SignUpUserResourseModel
+            var response = await ApiClient().PostAsJsonAsync("UserAuth/SignUpUser", new SignUpUserResourseModel
             {
                 Name = "Tester", EmailAddress = email, Password = "pw-1", IsAgreePrivacyAndSecurity = true, IsAgreeInstructions = true
             });
+            LastResendId = (await response.Content.ReadFromJsonAsync<ReturnStatusResourseModel>()).Code;
             return email;
         }
 
@@ -146,6 +151,13 @@ namespace CalreRio.JalriTor.WebApp.Tests
         }
 
         private HttpClient ApiClient() => Api.CreateDefaultClient(new Recorder(Sent));
+
+        /// <summary>An API that gives every request the same answer.</summary>
+        protected sealed class Answering(HttpStatusCode status, string body = "") : HttpMessageHandler
+        {
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+                => Task.FromResult(new HttpResponseMessage(status) { Content = new StringContent(body) });
+        }
 
         private sealed class Recorder(ConcurrentQueue<string> sent) : DelegatingHandler
         {

@@ -138,8 +138,8 @@ await SubmitSignInUser();
                 __builder2.AddComponentParameter(71, "class", "form-control form-control-lg");
                 __builder2.AddComponentParameter(72, "placeholder", "Password");
                 __builder2.AddComponentParameter(73, "aria-label", "Password");
-                // Same attribute set as the email input above.
-                __builder2.AddComponentParameter(74, "autocomplete", "password");
+                // Same attribute set as the email input above, with the token for a saved password.
+                __builder2.AddComponentParameter(74, "autocomplete", "current-password");
                 __builder2.AddComponentParameter(75, "Value", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(SignInUserRM.Password));
                 __builder2.AddComponentParameter(76, "ValueChanged", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<Microsoft.AspNetCore.Components.EventCallback<string>>(Microsoft.AspNetCore.Components.EventCallback.Factory.Create<string>(this, Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.CreateInferredEventCallback<string>(this, __value => SignInUserRM.Password = __value, SignInUserRM.Password))));
                 __builder2.AddComponentParameter(77, "ValueExpression", Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<System.Linq.Expressions.Expression<System.Func<string>>>(() => SignInUserRM.Password));
@@ -488,10 +488,11 @@ await SubmitSignInUser();
                 builder.CloseElement();
             });
 
-            // The page stays only when the URI ends with "/signin" or has any query string.
+            // The page stays only when the URI, before any fragment, ends with "/signin" or has
+            // any query string.
             // EndsWith is ordinal and case-sensitive, while route matching for "/signin" is not.
             // So "/SignIn" and "/signin/" both go to pagenotfound, but "/SignIn?x=1" stays.
-            if ((!_navManager.Uri.EndsWith("/signin") && !_navManager.Uri.Contains("?")))
+            if ((!_navManager.Uri.Split('#')[0].EndsWith("/signin") && !_navManager.Uri.Contains("?")))
             {
                 // NavigateTo does not end this method: the JS call, the SEO setup and the token
                 // check below still run. If a token exists, the later NavigateTo to "dashboard" is
@@ -529,7 +530,7 @@ await SubmitSignInUser();
             // Same base as the banner image above. A missing "MediaStorageUrl" yields a relative
             // Open Graph image URL.
             SignInSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/JalriTor_SignIn_Banner.jpg";
-            SignInSeoModel.OgImageType = "image/jpg";
+            SignInSeoModel.OgImageType = "image/jpeg";
             // Height and width are both 1200, so the image at OgImageURL is declared as square.
             // Change them together with the image.
             SignInSeoModel.OgImageHeight = "1200";

@@ -56,8 +56,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
 
             ReturnStatusResourseModel returnStatusRM;
 
-            // This check stands apart from the else-if chain below. A 401 is handled here and then
-            // also matches the last branch of that chain.
+            // Each status takes one branch of this chain, so a 401 is recorded once.
             if (response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
             {
                 // The body must be JSON for a ReturnStatusResourseModel, because
@@ -75,7 +74,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
                 await _jsRuntime.InvokeVoidAsync("sharedController.setClarity", "signin", returnStatusRM.Title);
             }
 
-            if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
+            else if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
             {
                 var content = await response.Content.ReadAsStringAsync();
                 returnStatusRM = JsonSerializer.Deserialize<ReturnStatusResourseModel>(content);
@@ -147,10 +146,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             // Verifying Response
             else if (!response.IsSuccessStatusCode)
             {
-                await _analytics.TrackEvent("signup", new { category = "signupbtn", label = "erroroccurred" });
+                await _analytics.TrackEvent("signin", new { category = "signinbtn", label = "erroroccurred" });
                 //--- Setting Clarity
 
-                await _jsRuntime.InvokeVoidAsync("sharedController.setClarity", "signup", "erroroccurred");
+                await _jsRuntime.InvokeVoidAsync("sharedController.setClarity", "signin", "erroroccurred");
             }
 
 

@@ -555,11 +555,12 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
                 builder.CloseElement();
             };
 
-            // The page stays only when the address ends in "/signup" or carries a query string.
+            // The page stays only when the address, before any fragment, ends in "/signup" or
+            // carries a query string.
             // Every other form goes to "pagenotfound": "/signup/" with a trailing slash, a deeper
             // path, or "/SignUp", because EndsWith here is case-sensitive. Examples:
             // "/signup?ref=a" stays and "/signup/x" leaves.
-            if ((!_navManager.Uri.EndsWith("/signup")) && !_navManager.Uri.Contains("?"))
+            if ((!_navManager.Uri.Split('#')[0].EndsWith("/signup")) && !_navManager.Uri.Contains("?"))
             {
                 // NavigateTo does not end this method, so the SEO setup, token check, script call
                 // and visit log below still run for a page that is being left.
@@ -575,7 +576,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             SignUpSeoModel.SiteName = "Improve your website traffic with us!!";
             SignUpSeoModel.OgType = "website";
             SignUpSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/JalriTor-SignUp-Banner-5.jpg";
-            SignUpSeoModel.OgImageType = "image/jpg";
+            SignUpSeoModel.OgImageType = "image/jpeg";
             // Height and width must describe the linked image, since they are sent as metadata.
             SignUpSeoModel.OgImageHeight = "900";
             SignUpSeoModel.OgImageWidth = "1200";

@@ -12,7 +12,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
     /// Page shown while an e-mail address awaits verification. Each resend starts a countdown
     /// before the button can be used again.
     /// </summary>
-    public class SignUpVerificationPendingBase : ComponentBase
+    public class SignUpVerificationPendingBase : ComponentBase, IDisposable
     {
         [Inject] protected IJSRuntime _jsRuntime { get; set; }
         [Inject] protected NavigationManager _navManager { get; set; }
@@ -22,10 +22,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
         [Inject] protected ReturnStatusResourseModel ReturnStatusRM { get; set; }
 
         /// <summary>
-        /// Static, so every instance of this page shares one field, and each StartTimer call
-        /// replaces it.
+        /// This instance's own timer: each StartTimer call replaces it, and Dispose releases it.
         /// </summary>
-        protected static System.Timers.Timer ResendEmailTimer;
+        protected System.Timers.Timer ResendEmailTimer;
         protected string ResendEmailButtonClass = "btn bg-gradient-warning";
 
         protected bool disable1 = false;
@@ -44,6 +43,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
 
             secondsCounter = _initialSeconds;
 
+            ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer(1000);
             ResendEmailTimer.Elapsed += CountDownTimer;
             ResendEmailTimer.Enabled = true;
@@ -61,6 +61,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
 
             secondsCounter = _initialSeconds;
 
+            ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer(1000);
             ResendEmailTimer.Elapsed += CountDownTimer;
             ResendEmailTimer.Enabled = true;
@@ -84,6 +85,8 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             InvokeAsync(StateHasChanged);
         }
 
+        public void Dispose() => ResendEmailTimer?.Dispose();
+
         /// <summary>
         /// This method works when submit button is clicked with valid credentials. 
         /// Server-side validation part
@@ -98,9 +101,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", $"{queryString}");
 
             var content = await response.Content.ReadAsStringAsync();
-            // The body is deserialized before the status is checked. Every status must return JSON
-            // for this model, or JsonException is thrown before the countdown starts.
-            var contentResult = JsonSerializer.Deserialize<ReturnStatusResourseModel>(content);
+            // Only the 400 and success answers carry the popup's text, so only they are parsed;
+            // any other status, whatever its body, reaches its branch below and the countdown.
+            var contentResult = response.StatusCode == System.Net.HttpStatusCode.BadRequest || response.IsSuccessStatusCode
+                ? JsonSerializer.Deserialize<ReturnStatusResourseModel>(content)
+                : null;
 
             // Verifying Response
             if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)

@@ -12,7 +12,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
     /// Page for an expired verification link. It offers a resend with the same countdown as the
     /// verification-pending page.
     /// </summary>
-    public class VerificationCodeExpiredBase : ComponentBase
+    public class VerificationCodeExpiredBase : ComponentBase, IDisposable
     {
         [Inject] protected NavigationManager _navManager { get; set; }
         [Inject] protected IJSRuntime _jsRuntime { get; set; }
@@ -22,9 +22,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
         [Inject] protected ReturnStatusResourseModel ReturnStatusRM { get; set; }
 
         /// <summary>
-        /// Static and shared by every instance of this page, and replaced on each StartTimer call.
+        /// This instance's own timer, replaced on each StartTimer call and released by Dispose.
         /// </summary>
-        protected static System.Timers.Timer ResendEmailTimer;
+        protected System.Timers.Timer ResendEmailTimer;
         protected string ResendEmailButtonClass = "btn bg-gradient-warning";
         protected bool disable1 = false;
 
@@ -41,6 +41,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
 
             secondsCounter = _initialSeconds;
 
+            ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer(1000);
             ResendEmailTimer.Elapsed += CountDownTimer;
             ResendEmailTimer.Enabled = true;
@@ -64,6 +65,8 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             InvokeAsync(StateHasChanged);
         }
 
+        public void Dispose() => ResendEmailTimer?.Dispose();
+
 
         /// <summary>
         /// This method works when submit button is clicked with valid credentials. 
@@ -77,10 +80,12 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             // Prepare Web API endpoint to access
             var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", $"{queryString}");
 
-            // Deserialized before the status check, so a non-JSON body throws and no countdown
-            // starts.
+            // Only the 400 and success answers carry the popup's text, so only they are parsed;
+            // any other status, whatever its body, goes on to the error page and the countdown.
             var content = await response.Content.ReadAsStringAsync();
-            var contentResult = JsonSerializer.Deserialize<ReturnStatusResourseModel>(content);
+            var contentResult = response.StatusCode == System.Net.HttpStatusCode.BadRequest || response.IsSuccessStatusCode
+                ? JsonSerializer.Deserialize<ReturnStatusResourseModel>(content)
+                : null;
 
             // Verifying Response
             if (response.StatusCode == System.Net.HttpStatusCode.BadRequest)
@@ -93,8 +98,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             {
                 await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult.Status, contentResult.Title, contentResult.Message);
             }
+            else
+            {
+                _navManager.NavigateTo("/erroroccurred", forceLoad: false);
+            }
 
-            // Statuses other than 400 and success show nothing, but the countdown still starts.
             StartTimer();
         }
     }

@@ -448,9 +448,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             // DOM exists, which the JS side needs in order to append to it.
             if (firstRender)
             {
-                // The JSON path is resolved by the script relative to the page. The file name is
-                // independent of this page's route, so renaming either does not update the other.
-                await _jsRuntime.InvokeVoidAsync("blogController.addMicroDataToBlogPost", "MicroData/want-to-drive-high-traffic-to-your-site-instantly-for-free.json");
+                // The JSON path is resolved by the script relative to the page. The file is named
+                // after this page's route, so renaming either means renaming the other.
+                await _jsRuntime.InvokeVoidAsync("blogController.addMicroDataToBlogPost", "MicroData/8-easy-and-secret-ways-to-increase-website-or-blog-traffic.json");
             }
         }
 
@@ -472,7 +472,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             _SeoModel.SiteName = "Trafficsite.example, increase website traffic software";
             _SeoModel.OgType = "article";
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/Blogs/8-secret-and-easy-ways-to-increase-website-or-blog-traffic.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             // These are strings for the meta tags, not numbers. 1200 by 800 is a 3:2 ratio and
             // must match the actual image.
             _SeoModel.OgImageHeight = "800";

@@ -203,7 +203,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
                    "<svg class=\"waves waves-sm\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\">" +
                    "<defs><path id=\"" + waveId + "\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n" +
                    "<g class=\"moving-waves\">" +
-                   "<use xlink:href=\"#" + waveId + "\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.30\"></use>\r\n" +
+                   "<use xlink:href=\"#" + waveId + "\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.30)\"></use>\r\n" +
                    "<use xlink:href=\"#" + waveId + "\" x=\"48\" y=\"3\" fill=\"rgba(255,255,255,0.35)\"></use>\r\n" +
                    "<use xlink:href=\"#" + waveId + "\" x=\"48\" y=\"5\" fill=\"rgba(255,255,255,0.25)\"></use>\r\n" +
                    "<use xlink:href=\"#" + waveId + "\" x=\"48\" y=\"8\" fill=\"rgba(255,255,255,0.20)\"></use>\r\n" +
@@ -248,11 +248,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
 
             AppURL = _config["AppUrl"];
 
-            // Redirects unless the URI ends in "/blog" or has a query string. For example,
-            // "/blog?page=2" stays, while "/blog/" goes to the not-found page. The relative target
-            // resolves against the app's base URI, and the rest of the method still runs
-            // afterwards.
-            if ((!_navManager.Uri.EndsWith("/blog")) && (!_navManager.Uri.Contains("?")))
+            // Redirects unless the URI, before any fragment, ends in "/blog" or has a query
+            // string. For example, "/blog?page=2" stays, while "/blog/" goes to the not-found
+            // page. The relative target resolves against the app's base URI, and the rest of the
+            // method still runs afterwards.
+            if ((!_navManager.Uri.Split('#')[0].EndsWith("/blog")) && (!_navManager.Uri.Contains("?")))
             {
                 _navManager.NavigateTo("pagenotfound");
             }
@@ -267,7 +267,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             _SeoModel.SiteName = "JalriTor.com, free traffic generator online";
             _SeoModel.OgType = "article";
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/jalritor-Blogs.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             _SeoModel.OgImageHeight = "933";
             _SeoModel.OgImageWidth = "1400";
             _SeoModel.OgImageURLAlt = "Jalritor.com has the most up-to-date news, blogs, articles, and guest postings.";

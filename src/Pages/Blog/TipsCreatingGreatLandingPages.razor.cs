@@ -68,7 +68,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             _SeoModel.OgType = "article";
             // MediaStorageUrl must not end with a slash, because the image path starts with one.
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/Blogs/10-tips-for-creating-great-landing-pages.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             // Height and width are strings and should match the real size of the image file.
             _SeoModel.OgImageHeight = "767";
             _SeoModel.OgImageWidth = "1151";

@@ -123,7 +123,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             Markup("\r\n                        ");
             // The wave box is 50px high with a −50px top margin. This pulls it up over the bottom
             // edge of the image above it instead of taking space of its own.
-            Markup("<div class=\"position-relative overflow-hidden\" style=\"height:50px;margin-top:-50px;\"><div class=\"position-absolute w-100 top-0 z-index-1\"><svg class=\"waves waves-sm\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\"><defs><path id=\"card-wave\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n                                    <g class=\"moving-waves\"><use xlink:href=\"#card-wave\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.30\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"3\" fill=\"rgba(255,255,255,0.35)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"5\" fill=\"rgba(255,255,255,0.25)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"8\" fill=\"rgba(255,255,255,0.20)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"13\" fill=\"rgba(255,255,255,0.15)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"16\" fill=\"rgba(255,255,255,0.99)\"></use></g></svg></div></div>\r\n                        ");
+            Markup("<div class=\"position-relative overflow-hidden\" style=\"height:50px;margin-top:-50px;\"><div class=\"position-absolute w-100 top-0 z-index-1\"><svg class=\"waves waves-sm\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\"><defs><path id=\"card-wave\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n                                    <g class=\"moving-waves\"><use xlink:href=\"#card-wave\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.30)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"3\" fill=\"rgba(255,255,255,0.35)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"5\" fill=\"rgba(255,255,255,0.25)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"8\" fill=\"rgba(255,255,255,0.20)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"13\" fill=\"rgba(255,255,255,0.15)\"></use>\r\n                                        <use xlink:href=\"#card-wave\" x=\"48\" y=\"16\" fill=\"rgba(255,255,255,0.99)\"></use></g></svg></div></div>\r\n                        ");
             OpenDiv("card-body text-start");
             Markup("<h2 class=\"lead text-dark\">\r\n                                Jalritor.com's Autosurf Website Traffic Exchanger is an incredible application that will automatically deliver a large number of visitors to your website even when you sleep!\r\n                            </h2>\r\n\r\n                            ");
             OpenDiv("float-end text-end");
@@ -247,7 +247,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             Markup("<h4 class=\"mb-3 mt-5 fs-5\">\r\n                    7. Proactive Support 24/7\r\n                </h4>\r\n                ");
             OpenParagraph();
             Markup("\r\n                    Even the best software would be of no use if\r\n                    there is no support.\r\n                    ");
-            Anchor(AppURL + "contactus", "adware, malware, and pornographic links blocked", " Our support team is always");
+            Anchor(AppURL + "contactus", "Contact our support team", " Our support team is always");
             Markup(" available whenever you face any difficulty or have a query to be clarified.\r\n                ");
             builder.CloseElement();
             Markup("\r\n                ");
@@ -313,7 +313,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             // This follows the same base-address rule as the card image, but points to a different
             // file from the one shown in the card.
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/Blogs/jalritor-automatically-brings-tons-of-visitors-to-your-site.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             // The preview size is declared here, not read from the file. 1200 by 800 is a 3:2
             // ratio, and swapping the image means updating both values.
             _SeoModel.OgImageHeight = "800";

@@ -28,7 +28,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             "<div class=\"position-relative overflow-hidden\" style=\"height:50px;margin-top:-50px;\"><div class=\"position-absolute w-100 top-0 z-index-1\">" +
             "<svg class=\"waves waves-sm\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\">" +
             "<defs><path id=\"card-wave\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>" +
-            "<g class=\"moving-waves\"><use xlink:href=\"#card-wave\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.30\"></use>" +
+            "<g class=\"moving-waves\"><use xlink:href=\"#card-wave\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.30)\"></use>" +
             "<use xlink:href=\"#card-wave\" x=\"48\" y=\"3\" fill=\"rgba(255,255,255,0.35)\"></use>" +
             "<use xlink:href=\"#card-wave\" x=\"48\" y=\"5\" fill=\"rgba(255,255,255,0.25)\"></use>" +
             "<use xlink:href=\"#card-wave\" x=\"48\" y=\"8\" fill=\"rgba(255,255,255,0.20)\"></use>" +
@@ -96,8 +96,8 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             builder.OpenElement(23, "img");
             builder.AddAttribute(24, "loading", "eager");
             builder.AddAttribute(25, "class", "card-img-top");
-            builder.AddAttribute(26, "alt", "10 Easy Steps to Creating Powerful Landing Pages");
-            builder.AddAttribute(27, "title", "Creating Effective Landing Pages in 10 Easy Steps");
+            builder.AddAttribute(26, "alt", "7 Twitter Marketing Pro Tips and Tricks to Help You Grow Your Online Business");
+            builder.AddAttribute(27, "title", "7 Twitter Marketing Tips and Tricks for Your Online Business");
             builder.AddAttribute(28, "src", _config["MediaStorageUrl"] + BlogImagePath);
             builder.CloseElement();
 
@@ -310,7 +310,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             {
                 // Runs once per component instance, after the DOM exists. Later re-renders skip
                 // the call, so the structured data is not added a second time.
-                await _jsRuntime.InvokeVoidAsync("blogController.addMicroDataToBlogPost", "MicroData/10-tips-for-creating-great-landing-pages.json");
+                await _jsRuntime.InvokeVoidAsync("blogController.addMicroDataToBlogPost", "MicroData/7-twitter-marketing-pro-tips-tactics-for-your-online-business.json");
             }
         }
 
@@ -321,11 +321,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
         /// </summary>
         protected override async Task OnInitializedAsync()
         {
-            // Only a URI that ends with the exact route or carries a query string stays here.
-            // EndsWith is ordinal and case-sensitive while Blazor route matching ignores case, so
-            // a differently cased address, or one with a fragment after the path, renders this
-            // component and is then sent to the relative "pagenotfound" address.
-            if (!_navManager.Uri.EndsWith(PageRoute) && !_navManager.Uri.Contains("?"))
+            // Only a URI whose path, before any fragment, ends with the exact route or that carries
+            // a query string stays here. EndsWith is ordinal and case-sensitive while Blazor route
+            // matching ignores case, so a differently cased address renders this component and is
+            // then sent to the relative "pagenotfound" address.
+            if (!_navManager.Uri.Split('#')[0].EndsWith(PageRoute) && !_navManager.Uri.Contains("?"))
             {
                 // NavigateTo does not end this method; the SEO fields below are still filled in
                 // for the page being left.
@@ -339,7 +339,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
             _SeoModel.SiteName = "JalriTor.example, best youtube traffic exchange";
             _SeoModel.OgType = "article";
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + BlogImagePath;
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             // These are strings because they go straight into meta tags. They give the image size,
             // 1304 by 870, a 1.5 to 1 ratio, and must change whenever the image changes.
             _SeoModel.OgImageHeight = "870";

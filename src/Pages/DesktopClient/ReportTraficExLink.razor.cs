@@ -18,7 +18,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
 {
     /// <summary>
     /// Extra path segments bind to Linkk through Linkkkk. A Base64 value containing '/' is split
-    /// across segments, and only the first segment reaches Link.
+    /// across segments, which are joined again before decoding.
     /// </summary>
     [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}")]
     [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{Linkk}")]
@@ -167,10 +167,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
         {
             try
             {
-                // Link must be standard Base64, for example "aGk=" decodes to "hi". Invalid input
-                // throws FormatException, which is caught and leaves LinkDecode null, so the
-                // heading renders empty.
-                var base64EncodedBytes = Convert.FromBase64String(Link);
+                // Link and the segments after it must be standard Base64, for example "aGk="
+                // decodes to "hi". Invalid input throws FormatException, which is caught and leaves
+                // LinkDecode null, so the heading renders empty.
+                var base64EncodedBytes = Convert.FromBase64String(string.Join("/", new[] { Link, Linkk, Linkkk, Linkkkk }.Where(part => part != null)));
                 LinkDecode = Encoding.UTF8.GetString(base64EncodedBytes);
             }
             catch
@@ -184,11 +184,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
 
             _SeoModel.Title = "Report link in Exchange Service - JalriTor.com";
             _SeoModel.Description = "Do you want to report this link? - JalriTor.com";
-            _SeoModel.CanonicalURL = AppURL+ "signup";
+            _SeoModel.CanonicalURL = _navManager.Uri;
             _SeoModel.SiteName = "JalriTor.com, web traffic exchange that offers all premium features for free!!";
             _SeoModel.OgType = "website";
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/ReportTraficExLink.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             _SeoModel.OgImageHeight = "1200";
             _SeoModel.OgImageWidth = "1200";
             _SeoModel.OgImageURLAlt = "Report link page banner for JalriTor.com";

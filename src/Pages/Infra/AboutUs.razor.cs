@@ -276,7 +276,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             AboutUsSeoModel.SiteName = "JalriTor.com, an easy way to increase your website traffic";
             AboutUsSeoModel.OgType = "website";
             AboutUsSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/About-jalritor-traffic-booster.jpg";
-            AboutUsSeoModel.OgImageType = "image/jpg";
+            AboutUsSeoModel.OgImageType = "image/jpeg";
             // The dimensions are stored as strings. 1200 by 1200 describes a square image.
             AboutUsSeoModel.OgImageHeight = "1200";
             AboutUsSeoModel.OgImageWidth = "1200";

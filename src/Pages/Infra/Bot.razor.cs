@@ -263,7 +263,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             ContactUsSeoModel.SiteName = "JalriTor.com, simple way to increase website traffic";
             ContactUsSeoModel.OgType = "website";
             ContactUsSeoModel.OgImageURL = _config["MediaStorageUrl"]+ "/img/TitleImages/jalritor_com_bot.jpg";
-            ContactUsSeoModel.OgImageType = "image/jpg";
+            ContactUsSeoModel.OgImageType = "image/jpeg";
             // Passed as strings, for a square 1200 by 1200 image.
             ContactUsSeoModel.OgImageHeight = "1200";
             ContactUsSeoModel.OgImageWidth = "1200";

@@ -84,7 +84,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             "How do I contact Jalritor Support? " + FaqIconsMarkup + "</button></h4>" +
             "<div id=\"collapseOne\" class=\"accordion-collapse collapse show\" aria-labelledby=\"headingOne\" data-bs-parent=\"#accordionHelpDeskFAQ\"><div class=\"accordion-body text-sm  p-2\"><ul class=\"list-unstyled\">" +
             "<li>i. Online (this page) and email support are available to all of our users and visitors to get answers, solutions, and help with problems.</li>" +
-            "</ul></div></div>" +
+            "</ul></div></div></div>" +
 
             "<div class=\"accordion-item mb-3\"><h4 class=\"accordion-header fs-6\" id=\"heading2\">" +
             "<button class=\"accordion-button border-bottom font-weight-bold text-start ps-0\" type=\"button\" data-bs-toggle=\"collapse\" data-bs-target=\"#collapse2\" aria-expanded=\"false\" aria-controls=\"collapse2\">" +
@@ -116,7 +116,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             "<li>i. Please email to " +
             "<u><a class=\"text-decoration-underline text-info\" href='mailto:" + SupportEmailMarkup + "'>" + SupportEmailMarkup + "</a></u>" +
             " - JalriTor.com assistance is accessible 24 hours a day, 7 days a week, and we will contact you as soon as possible.</li>" +
-            "</ul></div></div></div></div></div></div></div>";
+            "</ul></div></div></div></div></div></div>";
 
         [Inject]
         private User_CoreAPI_Client _user_CoreAPI_Client { get; set; }
@@ -429,10 +429,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // treats null as empty, so the links become relative paths.
             AppURL = _config["AppUrl"];
 
-            // Any URI with a query string passes this check. Without one, the URI must end exactly
-            // in "/contactus". A trailing slash, as in "/contactus/", is sent to pagenotfound. The
+            // Any URI with a query string passes this check. Without one, the URI, before any
+            // fragment, must end exactly in "/contactus". A trailing slash, as in "/contactus/", is sent to pagenotfound. The
             // check runs before the await, so the redirect starts before the JavaScript call.
-            if (!_navManager.Uri.EndsWith("/contactus") && (!_navManager.Uri.Contains("?")))
+            if (!_navManager.Uri.Split('#')[0].EndsWith("/contactus") && (!_navManager.Uri.Contains("?")))
             {
                 _navManager.NavigateTo($"pagenotfound", forceLoad: false);
             }
@@ -455,7 +455,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             ContactUsSeoModel.SiteName = "JalriTor.com ia a free traffic exchange site";
             ContactUsSeoModel.OgType = "website";
             ContactUsSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/JalriTor_ContactUs_Banner.jpg";
-            ContactUsSeoModel.OgImageType = "image/jpg";
+            ContactUsSeoModel.OgImageType = "image/jpeg";
             ContactUsSeoModel.OgImageHeight = "800";
             ContactUsSeoModel.OgImageWidth = "1200";
             ContactUsSeoModel.OgImageURLAlt = "Contact Us and start getting guaranteed real visitors right to your site with Complete marketing system.";

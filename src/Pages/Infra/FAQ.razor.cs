@@ -67,7 +67,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // Unlike "AppUrl", "MediaStorageUrl" is expected without a trailing "/", because the
             // path supplies one.
             FAQSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/FAQ.jpg";
-            FAQSeoModel.OgImageType = "image/jpg";
+            FAQSeoModel.OgImageType = "image/jpeg";
             FAQSeoModel.OgImageWidth = "1200";
             FAQSeoModel.OgImageHeight = "800";
             FAQSeoModel.OgImageURLAlt = "Our common questions and answers to increase website traffic";

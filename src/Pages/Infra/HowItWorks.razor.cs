@@ -282,7 +282,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             HowItWorksSeoModel.SiteName = "trafficswap.example, social marketing traffic exchange";
             HowItWorksSeoModel.OgType = "website";
             HowItWorksSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/How-does-it-work-drive-traffic-to-your-blog.jpg";
-            HowItWorksSeoModel.OgImageType = "image/jpg";
+            HowItWorksSeoModel.OgImageType = "image/jpeg";
             // Height and width are strings, passed through to HtmlHead unchanged.
             HowItWorksSeoModel.OgImageHeight = "1200";
             HowItWorksSeoModel.OgImageWidth = "1200";

@@ -231,7 +231,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             TermsOfServiceSeoModel.SiteName = "hitswap.example, best traffic exchange software";
             TermsOfServiceSeoModel.OgType = "website";
             TermsOfServiceSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/our-block-list-urls.jpg";
-            TermsOfServiceSeoModel.OgImageType = "image/png";
+            TermsOfServiceSeoModel.OgImageType = "image/jpeg";
             // The size is passed as strings. 1200 wide by 800 high is a 3:2 ratio.
             TermsOfServiceSeoModel.OgImageHeight = "800";
             TermsOfServiceSeoModel.OgImageWidth = "1200";

@@ -115,12 +115,12 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
                 "                    <div class=\"position-absolute w-100 z-index-1 bottom-0 ms-n4 ms-lg-n5\">" +
                 "<svg class=\"waves\" xmlns=\"http://www.w3.org/2000/svg\" xmlns:xlink=\"http://www.w3.org/1999/xlink\" viewBox=\"0 24 150 40\" preserveAspectRatio=\"none\" shape-rendering=\"auto\" style=\"height:7vh;min-height:50px;\">" +
                 "<defs><path id=\"gentle-wave1\" d=\"M-160 44c30 0 58-18 88-18s 58 18 88 18 58-18 88-18 58 18 88 18 v44h-352z\"></path></defs>\r\n" +
-                "                            <g class=\"moving-waves\"><use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.40\"></use>\r\n" +
+                "                            <g class=\"moving-waves\"><use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"-1\" fill=\"rgba(255,255,255,0.40)\"></use>\r\n" +
                 "                                <use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"3\" fill=\"rgba(255,255,255,0.35)\"></use>\r\n" +
                 "                                <use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"5\" fill=\"rgba(255,255,255,0.25)\"></use>\r\n" +
                 "                                <use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"8\" fill=\"rgba(255,255,255,0.20)\"></use>\r\n" +
                 "                                <use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"13\" fill=\"rgba(255,255,255,0.15)\"></use>\r\n" +
-                "                                <use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"16\" fill=\"rgba(255,255,255,0.95\"></use></g></svg></div></div>\r\n" +
+                "                                <use xlink:href=\"#gentle-wave1\" x=\"48\" y=\"16\" fill=\"rgba(255,255,255,0.95)\"></use></g></svg></div></div>\r\n" +
                 "                ");
 
             // Opened after the card header markup and closed at the end of the method. Everything
@@ -358,7 +358,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // Unlike AppUrl, this value is followed by a path that already starts with "/". It
             // should therefore not end with one: "<media>" + "/img/TitleImages/privacypolicy.jpg".
             PrivacyPolicySeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/privacypolicy.jpg";
-            PrivacyPolicySeoModel.OgImageType = "image/jpg";
+            PrivacyPolicySeoModel.OgImageType = "image/jpeg";
             // These sizes are passed to HtmlHead as given and are not read from the image file.
             // They have to be kept in step with the actual banner at the URL above.
             PrivacyPolicySeoModel.OgImageHeight = "1200";

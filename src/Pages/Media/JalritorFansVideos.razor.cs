@@ -185,7 +185,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Media
             };
 
             TableJsonldRM tableJsonldRM = new ();
-            tableJsonldRM.About = "Generate list of cryptographic hash";
+            tableJsonldRM.About = "List of videos from our fans and followers";
 
             string tableJsonldRMString = JsonSerializer.Serialize(tableJsonldRM);
             TableJsonld = builder =>
@@ -208,7 +208,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Media
             _SeoModel.SiteName = "JalriTor.com is an Google AdSense safe guaranteed website traffic service";
             _SeoModel.OgType = "article";
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/jalritor-fans-videos.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             // Open Graph sizes are strings and must match the image file, which is 1130 wide by
             // 932 tall.
             _SeoModel.OgImageHeight = "932";

@@ -208,7 +208,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Media
             _SeoModel.SiteName = "JalriTor.com uses residential servers & unique ip's to create the most human-like organic visits.";
             _SeoModel.OgType = "article";
             _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/jalritor-videos.jpg";
-            _SeoModel.OgImageType = "image/jpg";
+            _SeoModel.OgImageType = "image/jpeg";
             // Open Graph sizes are strings and must match the image file, which is 1000 wide by
             // 936 tall.
             _SeoModel.OgImageHeight = "936";

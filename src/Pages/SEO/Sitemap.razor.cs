@@ -477,7 +477,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.SEO
             SitemapSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/Sitemap.jpg";
             // The declared height and width must match the stored image. At 1300 by 867, the ratio
             // is about 1.5 (3:2).
-            SitemapSeoModel.OgImageType = "image/jpg";
+            SitemapSeoModel.OgImageType = "image/jpeg";
             // Both dimensions are passed as strings, not numbers.
             SitemapSeoModel.OgImageHeight = "867";
             SitemapSeoModel.OgImageWidth = "1300";

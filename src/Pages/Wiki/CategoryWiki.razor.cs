@@ -73,9 +73,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
 
         /// <summary>
         /// Blazor renders once at the first await here, so BuildRenderTree first runs against the
-        /// default model and renders again when this method finishes.
+        /// default model and renders again when this method finishes. Runs again for each new
+        /// category or page, as a page link keeps this instance and only changes its parameters.
         /// </summary>
-        protected override async Task OnInitializedAsync()
+        protected override async Task OnParametersSetAsync()
         {
             AppURL = _config["AppUrl"];
             // The breakpoint is read only once, so resizing the window later does not change which
@@ -103,10 +104,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 return;
             }
 
-            // Page 0 and an explicit page 1 both navigate to the address without a page segment,
-            // so page one has a single URL. These branches do not return, so the fetch below still
-            // runs.
-            if (pageNumberInt == 0)
+            // An explicit page 0 or page 1 navigates to the address without a page segment, so
+            // page one has a single URL; that address itself reads as page 0 and stays. These
+            // branches do not return, so the fetch below still runs.
+            if (pageNumberInt == 0 && pageNumber != null)
             {
                 _navManager.NavigateTo(AppURL+ "wiki/category/" + categoryname, false, false);
             }
@@ -141,7 +142,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 // or leading hyphens leave no empty words.
                 string[] Words = categoryname.Split('-', StringSplitOptions.RemoveEmptyEntries);
                 categoryFormatted = string.Join(' ', Words);
-                categoryFormatted = char.ToUpper(categoryFormatted[0]) + categoryFormatted.Substring(1);
+                // A name made only of hyphens leaves nothing to capitalize.
+                if (categoryFormatted.Length > 0)
+                    categoryFormatted = char.ToUpper(categoryFormatted[0]) + categoryFormatted.Substring(1);
 
                 // The word count of the formatted name picks the page-one title suffix: one word,
                 // two words, or three or more each get a different one.
@@ -184,7 +187,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 _SeoModel.SiteName = "JalriTor.com, easy way to boost your website traffic for free";
                 _SeoModel.OgType = "article";
                 _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/wiki-title/Jalritor-Wiki.jpg";
-                _SeoModel.OgImageType = "image/jpg";
+                _SeoModel.OgImageType = "image/jpeg";
                 _SeoModel.OgImageHeight = "889";
                 _SeoModel.OgImageWidth = "1200";
             }

@@ -36,7 +36,22 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
             // The whole model is posted, including the WCn and WCnJson fields bound to the hidden
             // editor text areas.
             var content = new StringContent(JsonSerializer.Serialize(_WikiResourseModel), Encoding.UTF8, "application/json");
-            _ = await _media_API_Client.PostRequestAsync("Media", "SaveWikiDetails", content);
+            var response = await _media_API_Client.PostRequestAsync("Media", "SaveWikiDetails", content);
+            // A refused edit shows the server's reason and keeps the form; other failures are
+            // handled as a failed load is.
+            if (response.StatusCode == HttpStatusCode.BadRequest)
+            {
+                var result = JsonSerializer.Deserialize<ReturnStatusResourseModel>(await response.Content.ReadAsStringAsync());
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", result.Status, result.Title, result.Message);
+            }
+            else if (response.StatusCode == HttpStatusCode.Unauthorized)
+            {
+                _navManager.NavigateTo("/accessdenied", false, false);
+            }
+            else if (!response.IsSuccessStatusCode)
+            {
+                _navManager.NavigateTo("/erroroccurred", false, false);
+            }
 
         }
         protected override async Task OnInitializedAsync()
@@ -63,7 +78,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 _SeoModel.OgType = "website";
                 // The sharing image is always the same banner, whatever the article.
                 _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/JalriTor_SignUp_Banner.jpg";
-                _SeoModel.OgImageType = "image/jpg";
+                _SeoModel.OgImageType = "image/jpeg";
                 _SeoModel.OgImageHeight = "660";
                 _SeoModel.OgImageWidth = "934";
                 _SeoModel.OgImageURLAlt = "Sign Up page banner for JalriTor.com";

@@ -41,7 +41,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
 
 
         /// <summary>
-        /// The page first renders while OnInitializedAsync is still awaiting, so every value read
+        /// The page first renders while OnParametersSetAsync is still awaiting, so every value read
         /// here must tolerate the empty initial models. Sequence numbers must stay fixed for each
         /// source position, because the diff pairs frames by sequence.
         /// </summary>
@@ -239,15 +239,15 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
             builder.CloseRegion();
         }
 
-        protected override async Task OnInitializedAsync()
+        protected override async Task OnParametersSetAsync()
         {
             AppURL = _config["AppUrl"];
             string _ResponsiveBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
             _FormControlsSize = _ResponsiveBreakpoint;
 
-            // Limits the article fetch to once per component instance, even if initialization runs
-            // again.
-            if (!JsRendered)
+            // Fetches each article once, even if the parameters are set again. A link to another
+            // article keeps this instance and only changes URL, which fetches that article.
+            if (!JsRendered || !string.Equals(URL, _WikiResourseModel.URL, StringComparison.OrdinalIgnoreCase))
             {
                 JsRendered = true;
                 var response = await _media_API_Client.GetRequestAsync("Media", "GetWikiDetailsByURL", "&url=" + URL);

@@ -71,12 +71,12 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
 
             AppURL = _config["AppUrl"];
 
-            // A URL ending in "/wiki" or carrying any query string passes. Everything else,
-            // including "/wiki/", is sent to pagenotfound. NavigateTo does not end this method, so
-            // the fetch below still runs.
-            if (!_navManager.Uri.EndsWith("/wiki") && !_navManager.Uri.Contains("?"))
+            // A URL ending in "/wiki" before any fragment, or carrying any query string, passes. Everything else,
+            // including "/wiki/", is sent to pagenotfound, without the fetch below.
+            if (!_navManager.Uri.Split('#')[0].EndsWith("/wiki") && !_navManager.Uri.Contains("?"))
             {
                 _navManager.NavigateTo("pagenotfound", false);
+                return;
             }
 
 
@@ -99,7 +99,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 _SeoModel.SiteName = "JalriTor.com - get traffic on your website for free";
                 _SeoModel.OgType = "article";
                 _SeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/wiki-title/Jalritor-Wiki.jpg";
-                _SeoModel.OgImageType = "image/jpg";
+                _SeoModel.OgImageType = "image/jpeg";
                 // Pixel size as strings: 1200 wide by 889 high.
                 _SeoModel.OgImageHeight = "889";
                 _SeoModel.OgImageWidth = "1200";

@@ -102,12 +102,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
             foreach (var wiki in _WikiDetailsByTagRM.Wikis)
             {
                 // Commas and hyphens both become spaces, so "seo-tips,traffic" reads "seo tips
-                // traffic".
-                string tagsText = wiki.Tags.Replace(",", " ").Replace("-", " ");
-                // Needs Tags to have at least one character, because Substring(0, 1) throws on an
-                // empty string. For example, "seo-tips,traffic" gives the alt text "Seo tips
-                // traffic".
-                string imageAlt = tagsText.Substring(0, 1).ToUpper() + tagsText.Substring(1);
+                // traffic". Null or empty Tags give an empty alt text.
+                string tagsText = (wiki.Tags ?? string.Empty).Replace(",", " ").Replace("-", " ");
+                // For example, "seo-tips,traffic" gives the alt text "Seo tips traffic".
+                string imageAlt = tagsText.Length > 0 ? tagsText.Substring(0, 1).ToUpper() + tagsText.Substring(1) : tagsText;
                 // AppURL comes straight from configuration and paths are appended to it directly,
                 // so the configured value must end with "/".
                 string wikiURL = $"{AppURL}wiki/{wiki.URL}";
@@ -324,9 +322,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
         }
         /// <summary>
         /// Checks are done in this order: a missing tag, an unparsable page number, then a redirect
-        /// for pages 0 and 1 before loading the data.
+        /// for pages 0 and 1 before loading the data. Runs again for each new tag or page, as a tag
+        /// or page link keeps this instance and only changes its parameters.
         /// </summary>
-        protected override async Task OnInitializedAsync()
+        protected override async Task OnParametersSetAsync()
         {
             AppURL = _config["AppUrl"];
             if (string.IsNullOrEmpty(tagname))
@@ -346,9 +345,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 _navManager.NavigateTo("pagenotfound", false, false);
                 return;
             }
-            // Page 0 and page 1 are both sent to the bare tag URL. Neither branch returns, so
-            // loading still runs afterwards.
-            if (pageNumberInt == 0)
+            // An explicit page 0 or page 1 is sent to the bare tag URL, which itself reads as page
+            // 0 and stays. Neither branch returns, so loading still runs afterwards.
+            if (pageNumberInt == 0 && pageNumber != null)
             {
                 _navManager.NavigateTo($"{AppURL}wiki/tag/{tagname}", false, false);
             }
@@ -385,9 +384,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 // tips", and "a--b" becomes "A b" because empty pieces are dropped.
                 var tagSplit = tagname.Split('-', StringSplitOptions.RemoveEmptyEntries);
                 tagFormatted = string.Join(' ', tagSplit);
-                // Indexing [0] needs at least one character left after the split. A tag made only
-                // of hyphens leaves nothing.
-                tagFormatted = char.ToUpper(tagFormatted[0]) + tagFormatted.Substring(1);
+                // A tag made only of hyphens leaves nothing to capitalize.
+                if (tagFormatted.Length > 0)
+                    tagFormatted = char.ToUpper(tagFormatted[0]) + tagFormatted.Substring(1);
                 // This is the word count of the formatted tag. "Seo tips" gives 2, which selects
                 // the multi-word title on the first page.
                 int CountTag = tagFormatted.Split(" ").Count();
@@ -414,9 +413,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 _SeoModel.SiteName = "JalriTor.com, top rated autosurf traffic exchange";
                 _SeoModel.OgType = "article";
                 _SeoModel.OgImageURL = $"{_config["MediaStorageUrl"]}/img/wiki-title/Jalritor-Wiki.jpg";
-                _SeoModel.OgImageType = "image/jpg";
+                _SeoModel.OgImageType = "image/jpeg";
                 _SeoModel.OgImageHeight = "889";
                 _SeoModel.OgImageWidth = "1200";
+                // A new tag or page replaces the tags of the one before.
+                _SeoModel.Tags.Clear();
                 _SeoModel.Tags.Add("wiki");
                 _SeoModel.Tags.Add("wiki tag");
                 _SeoModel.Tags.Add($"wiki tag {tagname}");

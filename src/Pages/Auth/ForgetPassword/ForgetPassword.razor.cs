@@ -481,7 +481,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.ForgetPassword
             ForgetPasswordSeoModel.SiteName = "JalriTor.com, free website traffic booster!!";
             ForgetPasswordSeoModel.OgType = "website";
             ForgetPasswordSeoModel.OgImageURL = _config["MediaStorageUrl"] + $"/img/TitleImages/JalriTor_Forgetpasword_Banner.jpg";
-            ForgetPasswordSeoModel.OgImageType = "image/jpg";
+            ForgetPasswordSeoModel.OgImageType = "image/jpeg";
             // Height and width are strings because the SEO model takes them as text. They must
             // describe the banner file's real size.
             ForgetPasswordSeoModel.OgImageHeight = "1200";

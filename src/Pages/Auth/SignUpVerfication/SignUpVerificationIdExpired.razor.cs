@@ -16,7 +16,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
     /// </summary>
     [Route("/signUpVerificationIdExpired")]
     [Route("/signUpVerificationIdExpired/{verificationId}")]
-    public class SignUpVerificationIdExpired : ComponentBase
+    public class SignUpVerificationIdExpired : ComponentBase, IDisposable
     {
         public SeoModel SignUpVerificationIdExpiredSeoModel = new SeoModel();
         [Inject] private ReturnStatusResourseModel ReturnStatusRM { get; set; } = default!;
@@ -24,6 +24,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
 
         [Inject] IConfiguration _config { get; set; } = default!;
         [Inject] IJSRuntime _jsRuntime { get; set; } = default!;
+        [Inject] NavigationManager _navManager { get; set; } = default!;
 
         [Parameter]
         public string VerificationId { get; set; } = default!;
@@ -122,10 +123,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
 
         #region CountDown Timer
         /// <summary>
-        /// This field is static, so every instance of this page shares one timer reference.
-        /// StartTimer assigns a new timer to it on each call.
+        /// This instance's own timer. StartTimer replaces it on each call, and Dispose releases it
+        /// when the page goes.
         /// </summary>
-        protected static System.Timers.Timer ResendEmailTimer = default!;
+        protected System.Timers.Timer ResendEmailTimer = default!;
         protected override async Task OnInitializedAsync()
         {
             AppURL = _config["AppUrl"]!;
@@ -153,6 +154,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
 
             secondsCounter = isSec;
 
+            ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer
             {
                 Interval = 1000
@@ -180,20 +182,25 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             // through InvokeAsync.
             InvokeAsync(new Action(StateHasChanged));
         }
+
+        public void Dispose() => ResendEmailTimer?.Dispose();
         #endregion
         /// <summary>
-        /// The id sent is the Code of the injected ReturnStatusRM, not VerificationId.
+        /// The id sent is the one in the link (VerificationId), else the Code of the injected
+        /// ReturnStatusRM.
         /// </summary>
         protected async Task OnResendVerificationEmail()
         {
-            string RequestQS = "&resendVerificationId=" + ReturnStatusRM.Code;
+            string RequestQS = "&resendVerificationId=" + (VerificationId ?? ReturnStatusRM.Code);
 
             HttpResponseMessage response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", RequestQS);
 
-            // The body is parsed before the status is checked. A non-JSON or empty body throws
-            // here, and then StartTimer is not reached.
-            var retDetils = JsonSerializer.Deserialize<ReturnStatusResourseModel>(await response.Content.ReadAsStringAsync());
-            // Bad request and success show the same popup. Any other status shows nothing.
+            // Only the bad request and success answers carry the popup's text, so only they are
+            // parsed; any other status, whatever its body, goes to the error page and StartTimer.
+            var retDetils = response.StatusCode == HttpStatusCode.BadRequest || response.IsSuccessStatusCode
+                ? JsonSerializer.Deserialize<ReturnStatusResourseModel>(await response.Content.ReadAsStringAsync())
+                : null;
+            // Bad request and success show the same popup. Any other status goes to the error page.
             if (response.StatusCode == HttpStatusCode.BadRequest)
             {
                 await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", retDetils!.Status, retDetils.Title, retDetils.Message);
@@ -201,6 +208,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             else if (response.IsSuccessStatusCode)
             {
                 await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", retDetils!.Status, retDetils.Title, retDetils.Message);
+            }
+            else
+            {
+                _navManager.NavigateTo("/erroroccurred", forceLoad: false);
             }
 
             // Runs after every completed request, whatever its result, so the button is disabled
