@@ -17,13 +17,13 @@ using System.Threading.Tasks;
 namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
 {
     /// <summary>
-    /// Extra path segments bind to Linkk through Linkkkk. A Base64 value containing '/' is split
-    /// across segments, which are joined again before decoding.
+    /// Extra path segments bind to LinkSegment2 through LinkSegment4. A Base64 value containing
+    /// '/' is split across segments, which are joined again before decoding.
     /// </summary>
     [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}")]
-    [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{Linkk}")]
-    [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{Linkk}/{Linkkk}")]
-    [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{Linkk}/{Linkkk}/{Linkkkk}")]
+    [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{LinkSegment2}")]
+    [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{LinkSegment2}/{LinkSegment3}")]
+    [Route("/reportTraficExLink/{ExchangeType}/{ExchangeGUID}/{Link}/{LinkSegment2}/{LinkSegment3}/{LinkSegment4}")]
     public class ReportTraficExLink : ComponentBase
     {
         [Inject] NavigationManager _navManager { get; set; }
@@ -38,11 +38,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
         [Parameter, EditorRequired]
         public string Link { get; set; }
         [Parameter]
-        public string Linkk { get; set; }
+        public string LinkSegment2 { get; set; }
         [Parameter]
-        public string Linkkk { get; set; }
+        public string LinkSegment3 { get; set; }
         [Parameter]
-        public string Linkkkk { get; set; }
+        public string LinkSegment4 { get; set; }
 
         public string LinkDecode { get; set; }
         public string LinkCatagory { get; set; }
@@ -51,7 +51,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
         public string ExchangeGUID1 { get; set; }
         public string Link1 { get; set; }
         protected CalreRio.JalriTor.ResourceModel.LogIllegalResourseModel LogIllegalRM = new CalreRio.JalriTor.ResourceModel.LogIllegalResourseModel();
-        protected CalreRio.JalriTor.ResourceModel.LogIllegalResourseModel LogIllegalRM1 = new CalreRio.JalriTor.ResourceModel.LogIllegalResourseModel();
+        protected CalreRio.JalriTor.ResourceModel.LogIllegalResourseModel LogIllegalLinkRM = new CalreRio.JalriTor.ResourceModel.LogIllegalResourseModel();
 
         public SeoModel _SeoModel = new SeoModel();
         public string AppURL = string.Empty;
@@ -85,11 +85,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
             builder.AddAttribute(17, "class", "col-12 col-lg-8 m-auto mb-5 ");
             builder.OpenComponent<EditForm>(18);
             // The inputs bind to the component's own LinkCatagory and Description, not to this
-            // model. The request body is built from LogIllegalRM1 instead.
+            // model. The request body is built from LogIllegalLinkRM instead.
             builder.AddAttribute(19, "Model", (object)LogIllegalRM);
             // OnSubmit, not OnValidSubmit, is wired here and no validator is attached, so the
-            // checks at the top of SubmitSignInUser are the only validation that runs.
-            builder.AddAttribute(20, "OnSubmit", EventCallback.Factory.Create<EditContext>(this, SubmitSignInUser));
+            // checks at the top of SubmitReportLink are the only validation that runs.
+            builder.AddAttribute(20, "OnSubmit", EventCallback.Factory.Create<EditContext>(this, SubmitReportLink));
             builder.AddAttribute(21, "style", "height: 406px;");
             builder.AddAttribute(22, "class", "");
             builder.AddAttribute(23, "ChildContent", (RenderFragment<EditContext>)(context => form =>
@@ -116,7 +116,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
                 form.AddAttribute(40, "ChildContent", (RenderFragment)(options =>
                 {
                     // This option has no value attribute, so the browser posts its text as the
-                    // value. The check in SubmitSignInUser compares against this exact text, so
+                    // value. The check in SubmitReportLink compares against this exact text, so
                     // change both together.
                     options.AddMarkupContent(41, "<option selected>Please select link category</option>\r\n");
                     options.AddMarkupContent(42, "<option value=\"Adult Content\">Adult Content</option>\r\n");
@@ -170,7 +170,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
                 // Link and the segments after it must be standard Base64, for example "aGk="
                 // decodes to "hi". Invalid input throws FormatException, which is caught and leaves
                 // LinkDecode null, so the heading renders empty.
-                var base64EncodedBytes = Convert.FromBase64String(string.Join("/", new[] { Link, Linkk, Linkkk, Linkkkk }.Where(part => part != null)));
+                var base64EncodedBytes = Convert.FromBase64String(string.Join("/", new[] { Link, LinkSegment2, LinkSegment3, LinkSegment4 }.Where(part => part != null)));
                 LinkDecode = Encoding.UTF8.GetString(base64EncodedBytes);
             }
             catch
@@ -201,7 +201,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
             _SeoModel.AllowRobots = false;
         }
 
-        protected async Task SubmitSignInUser()
+        protected async Task SubmitReportLink()
         {
             if (string.IsNullOrEmpty(LinkCatagory) || LinkCatagory == "Please select link category")
             {
@@ -220,11 +220,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.DesktopClient
 
             // Category and description share one field, for example "Browser Mining | page keeps
             // loading scripts".
-            LogIllegalRM1.Data = LinkCatagory + " | " + Description;
-            LogIllegalRM1.SomeId = ExchangeGUID;
-            LogIllegalRM1.IllegalIType = "Illegal Link - " + ExchangeType;
+            LogIllegalLinkRM.Data = LinkCatagory + " | " + Description;
+            LogIllegalLinkRM.SomeId = ExchangeGUID;
+            LogIllegalLinkRM.IllegalIType = "Illegal Link - " + ExchangeType;
 
-            var jsonRM = new StringContent(JsonSerializer.Serialize(LogIllegalRM1), Encoding.UTF8, "application/json");
+            var jsonRM = new StringContent(JsonSerializer.Serialize(LogIllegalLinkRM), Encoding.UTF8, "application/json");
             HttpResponseMessage response = await _traficEx_API_Client.PostRequestWithAuthAsync("TraficEx", "LogIllegalLink", jsonRM, "");
 
             // The BadRequest branch comes first because it is also a non-success code.
