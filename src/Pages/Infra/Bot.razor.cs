@@ -27,7 +27,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
 
         [Inject] private IConfiguration _config { get; set; }
         public string AppURL = string.Empty;
-        public SeoModel ContactUsSeoModel = new SeoModel();
+        public SeoModel BotSeoModel = new SeoModel();
 
         /// <summary>
         /// Stays null until OnInitializedAsync assigns the JSON-LD script fragment.
@@ -45,7 +45,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // The head component gets the same SeoModel instance that OnInitializedAsync fills.
             // That method has no await, so the model is complete before the first render.
             builder.OpenComponent<HtmlHead>(0);
-            builder.AddComponentParameter(1, "SeoModelData", ContactUsSeoModel);
+            builder.AddComponentParameter(1, "SeoModelData", BotSeoModel);
             builder.CloseComponent();
 
             // Skips the script block while the fragment is unassigned.
@@ -257,31 +257,31 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             };
             #endregion
 
-            ContactUsSeoModel.Title = "JalriTor's Crawler Bot to exchange traffic to your website";
-            ContactUsSeoModel.Description = "Next generation web spider to scan domains, websites, URLs and links submitted in our traffic exchange application.";
-            ContactUsSeoModel.CanonicalURL = AppURL + "bot";
-            ContactUsSeoModel.SiteName = "JalriTor.com, simple way to increase website traffic";
-            ContactUsSeoModel.OgType = "website";
-            ContactUsSeoModel.OgImageURL = _config["MediaStorageUrl"]+ "/img/TitleImages/jalritor_com_bot.jpg";
-            ContactUsSeoModel.OgImageType = "image/jpeg";
+            BotSeoModel.Title = "JalriTor's Crawler Bot to exchange traffic to your website";
+            BotSeoModel.Description = "Next generation web spider to scan domains, websites, URLs and links submitted in our traffic exchange application.";
+            BotSeoModel.CanonicalURL = AppURL + "bot";
+            BotSeoModel.SiteName = "JalriTor.com, simple way to increase website traffic";
+            BotSeoModel.OgType = "website";
+            BotSeoModel.OgImageURL = _config["MediaStorageUrl"]+ "/img/TitleImages/jalritor_com_bot.jpg";
+            BotSeoModel.OgImageType = "image/jpeg";
             // Passed as strings, for a square 1200 by 1200 image.
-            ContactUsSeoModel.OgImageHeight = "1200";
-            ContactUsSeoModel.OgImageWidth = "1200";
-            ContactUsSeoModel.OgImageURLAlt = "Web spider page banner for JalriTor.com";
+            BotSeoModel.OgImageHeight = "1200";
+            BotSeoModel.OgImageWidth = "1200";
+            BotSeoModel.OgImageURLAlt = "Web spider page banner for JalriTor.com";
             // Tags and SeeAlso are only appended to. OnInitializedAsync runs once per component
             // instance and the model is created with the instance, so entries are not repeated.
-            ContactUsSeoModel.Tags.Add("bot");
-            ContactUsSeoModel.Tags.Add("robot");
-            ContactUsSeoModel.Tags.Add("spider");
-            ContactUsSeoModel.Tags.Add("Webspider");
-            ContactUsSeoModel.Tags.Add("Webcrawler"); 
-            ContactUsSeoModel.Tags.Add("Web spider");
-            ContactUsSeoModel.Tags.Add("Web crawler");
-            ContactUsSeoModel.SeeAlso.Add(AppURL);
-            ContactUsSeoModel.SeeAlso.Add(AppURL + "sitemap");
-            ContactUsSeoModel.SeeAlso.Add(AppURL + "signup");
-            ContactUsSeoModel.SeeAlso.Add(AppURL + "signin");
-            ContactUsSeoModel.SeeAlso.Add(AppURL + "contactus");
+            BotSeoModel.Tags.Add("bot");
+            BotSeoModel.Tags.Add("robot");
+            BotSeoModel.Tags.Add("spider");
+            BotSeoModel.Tags.Add("Webspider");
+            BotSeoModel.Tags.Add("Webcrawler"); 
+            BotSeoModel.Tags.Add("Web spider");
+            BotSeoModel.Tags.Add("Web crawler");
+            BotSeoModel.SeeAlso.Add(AppURL);
+            BotSeoModel.SeeAlso.Add(AppURL + "sitemap");
+            BotSeoModel.SeeAlso.Add(AppURL + "signup");
+            BotSeoModel.SeeAlso.Add(AppURL + "signin");
+            BotSeoModel.SeeAlso.Add(AppURL + "contactus");
         }
     }
 }

@@ -38,7 +38,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
         /// HtmlHead is handed this same instance, not a copy of its values. The properties filled
         /// in OnInitializedAsync are therefore what the head component reads.
         /// </summary>
-        public SeoModel TermsOfServiceSeoModel = new SeoModel();
+        public SeoModel OurAdBlockListSeoModel = new SeoModel();
         /// <summary>
         /// This stays null until OnInitializedAsync assigns it. The null check in BuildRenderTree
         /// keeps the script tag out of any render that runs first.
@@ -53,7 +53,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<HtmlHead>(0);
-            builder.AddComponentParameter(1, "SeoModelData", TermsOfServiceSeoModel);
+            builder.AddComponentParameter(1, "SeoModelData", OurAdBlockListSeoModel);
             builder.CloseComponent();
 
             // The JSON-LD script is emitted only after initialization has created the fragment.
@@ -206,18 +206,18 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
         {
             // This assumes the constructor creates Publisher, since its Name is set without a null
             // check.
-            WebPageJsonldRM TermsOfServiceJsonObj = new WebPageJsonldRM();
-            TermsOfServiceJsonObj.Name = "Traffic Exchange URL Blocked";
-            TermsOfServiceJsonObj.Description = "To safeguard the security of your device, we block adware, malware, and pornographic links in our traffic exchange software.";
-            TermsOfServiceJsonObj.Publisher.Name = "hitswap.example — The best web traffic source for targeted leads";
+            WebPageJsonldRM OurAdBlockListJsonObj = new WebPageJsonldRM();
+            OurAdBlockListJsonObj.Name = "Traffic Exchange URL Blocked";
+            OurAdBlockListJsonObj.Description = "To safeguard the security of your device, we block adware, malware, and pornographic links in our traffic exchange software.";
+            OurAdBlockListJsonObj.Publisher.Name = "hitswap.example — The best web traffic source for targeted leads";
 
-            string TermsOfServiceJson = JsonSerializer.Serialize(TermsOfServiceJsonObj);
+            string OurAdBlockListJson = JsonSerializer.Serialize(OurAdBlockListJsonObj);
             // The fragment is a fixed element with constant sequence numbers. It only ever writes
             // the captured JSON into a script of type application/ld+json.
             WebPageJSONLD = builder => {
                 builder.OpenElement(1, "script");
                 builder.AddAttribute(1, "type", "application/ld+json");
-                builder.AddContent(1, TermsOfServiceJson);
+                builder.AddContent(1, OurAdBlockListJson);
                 builder.CloseElement();
             };
 
@@ -225,30 +225,30 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // only set once the component is initialized.
             AppURL = _config["AppUrl"];
 
-            TermsOfServiceSeoModel.Title = "Blocked domains URLs in Jalritor traffic exchange service";
-            TermsOfServiceSeoModel.Description = "We block following URLs and Domains in our traffic exchange software. If you want to add or remove any links here, contact our support.";
-            TermsOfServiceSeoModel.CanonicalURL = AppURL + "our-block-list";
-            TermsOfServiceSeoModel.SiteName = "hitswap.example, best traffic exchange software";
-            TermsOfServiceSeoModel.OgType = "website";
-            TermsOfServiceSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/our-block-list-urls.jpg";
-            TermsOfServiceSeoModel.OgImageType = "image/jpeg";
+            OurAdBlockListSeoModel.Title = "Blocked domains URLs in Jalritor traffic exchange service";
+            OurAdBlockListSeoModel.Description = "We block following URLs and Domains in our traffic exchange software. If you want to add or remove any links here, contact our support.";
+            OurAdBlockListSeoModel.CanonicalURL = AppURL + "our-block-list";
+            OurAdBlockListSeoModel.SiteName = "hitswap.example, best traffic exchange software";
+            OurAdBlockListSeoModel.OgType = "website";
+            OurAdBlockListSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/TitleImages/our-block-list-urls.jpg";
+            OurAdBlockListSeoModel.OgImageType = "image/jpeg";
             // The size is passed as strings. 1200 wide by 800 high is a 3:2 ratio.
-            TermsOfServiceSeoModel.OgImageHeight = "800";
-            TermsOfServiceSeoModel.OgImageWidth = "1200";
-            TermsOfServiceSeoModel.OgImageURLAlt = "URLs has been blocked In Traffic Exchange";
+            OurAdBlockListSeoModel.OgImageHeight = "800";
+            OurAdBlockListSeoModel.OgImageWidth = "1200";
+            OurAdBlockListSeoModel.OgImageURLAlt = "URLs has been blocked In Traffic Exchange";
             // OnInitializedAsync runs once per component instance, so these Add calls do not pile
             // up duplicates on one instance. This assumes SeoModel creates Tags and SeeAlso
             // itself.
-            TermsOfServiceSeoModel.Tags.Add("urlblocked");
-            TermsOfServiceSeoModel.Tags.Add("blocklist");
-            TermsOfServiceSeoModel.Tags.Add("blacklist");
+            OurAdBlockListSeoModel.Tags.Add("urlblocked");
+            OurAdBlockListSeoModel.Tags.Add("blocklist");
+            OurAdBlockListSeoModel.Tags.Add("blacklist");
             // AppURL on its own is the site root. The entries after it append paths to it, so they
             // share the trailing-slash rule.
-            TermsOfServiceSeoModel.SeeAlso.Add(AppURL);
-            TermsOfServiceSeoModel.SeeAlso.Add(AppURL + "sitemap");
-            TermsOfServiceSeoModel.SeeAlso.Add(AppURL + "signup");
-            TermsOfServiceSeoModel.SeeAlso.Add(AppURL + "signin");
-            TermsOfServiceSeoModel.SeeAlso.Add(AppURL + "contactus");
+            OurAdBlockListSeoModel.SeeAlso.Add(AppURL);
+            OurAdBlockListSeoModel.SeeAlso.Add(AppURL + "sitemap");
+            OurAdBlockListSeoModel.SeeAlso.Add(AppURL + "signup");
+            OurAdBlockListSeoModel.SeeAlso.Add(AppURL + "signin");
+            OurAdBlockListSeoModel.SeeAlso.Add(AppURL + "contactus");
         }
     }
 }
