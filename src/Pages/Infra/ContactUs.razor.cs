@@ -441,9 +441,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // await. Blazor renders once while awaiting. In that first render _FormControlsSize is
             // still empty, which matches none of the size checks, so the mobile ad branch shows
             // until initialisation completes and the page renders again.
-            var sizevalue = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-
-            _FormControlsSize = sizevalue;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             // The SEO fields are filled after the await above. The render that happens during the
             // await passes HtmlHead a model whose fields have not been set yet. The render after
@@ -479,9 +477,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Infra
             // the model's C# property names as declared.
             var ContactUsJson = System.Text.Json.JsonSerializer.Serialize(ContactUsRM);
 
-            var ClaimRequestJson = new StringContent(ContactUsJson, Encoding.UTF8, "application/json");
+            var ContactUsContent = new StringContent(ContactUsJson, Encoding.UTF8, "application/json");
 
-            var response = await _user_CoreAPI_Client.PostRequestWithOutAuthAsync("Infra/", "contactus", ClaimRequestJson, "");
+            var response = await _user_CoreAPI_Client.PostRequestWithOutAuthAsync("Infra/", "contactus", ContactUsContent, "");
 
             // A 400 reply shows the server's popup and leaves the visitor on the page with the
             // form filled in, so they can correct it and send again.

@@ -57,7 +57,7 @@ public class Refer : ComponentBase
         AppURL = _config!["AppUrl"]!;
 
         //Disable GoogleAds Here
-        var creatememberConsentResponseResult = await _ads_API_Client!.DisableGoogleAdsAsync();
+        await _ads_API_Client!.DisableGoogleAdsAsync();
 
         await _jsRuntime!.InvokeVoidAsync("sharedController.createCookieMinutes", "VilampKatlamGgle", "N", 60);
 

@@ -125,10 +125,10 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
             }
 
             // categoryname is appended to the query exactly as it came from the route.
-            HttpResponseMessage referralResponse = await _media_API_Client.GetRequestV2Async("Media", "GetWikiDetailsByCategory", "?api-version=1.2", "&pageNumber=" + pageNumberInt + "&wikiCategory=" + categoryname);
-            if (referralResponse.IsSuccessStatusCode)
+            HttpResponseMessage response = await _media_API_Client.GetRequestV2Async("Media", "GetWikiDetailsByCategory", "?api-version=1.2", "&pageNumber=" + pageNumberInt + "&wikiCategory=" + categoryname);
+            if (response.IsSuccessStatusCode)
             {
-                var responseString = await referralResponse.Content.ReadAsStringAsync();
+                var responseString = await response.Content.ReadAsStringAsync();
 
                 _WikiDetailsByTagRM = JsonSerializer.Deserialize<WikiDetailsByTagRM>(responseString);
 
@@ -191,11 +191,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
                 _SeoModel.OgImageHeight = "889";
                 _SeoModel.OgImageWidth = "1200";
             }
-            else if (referralResponse.StatusCode == HttpStatusCode.NotFound)
+            else if (response.StatusCode == HttpStatusCode.NotFound)
             {
                 _navManager.NavigateTo("pagenotfound", false, false);
             }
-            else if (referralResponse.StatusCode != HttpStatusCode.UpgradeRequired && referralResponse.StatusCode != HttpStatusCode.Unauthorized && referralResponse.IsSuccessStatusCode == false)
+            else if (response.StatusCode != HttpStatusCode.UpgradeRequired && response.StatusCode != HttpStatusCode.Unauthorized && response.IsSuccessStatusCode == false)
             {
                 _navManager.NavigateTo("/erroroccurred", false, false);
             }
