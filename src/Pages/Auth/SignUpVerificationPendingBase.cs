@@ -27,13 +27,13 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
         protected System.Timers.Timer ResendEmailTimer;
         protected string ResendEmailButtonClass = "btn bg-gradient-warning";
 
-        protected bool disable1 = false;
+        protected bool ResendEmailDisabled = false;
 
         protected int secondsCounter;
 
         public void StartTimer()
         {
-            disable1 = true;
+            ResendEmailDisabled = true;
             ResendEmailButtonClass = "btn btn-outline-warning";
 
             // Convert.ToInt32 turns a missing setting into 0 and throws FormatException on
@@ -54,7 +54,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
         /// </summary>
         public void StartTimer(int customSeconds)
         {
-            disable1 = true;
+            ResendEmailDisabled = true;
             ResendEmailButtonClass = "btn btn-outline-warning";
 
             int _initialSeconds = customSeconds;
@@ -77,7 +77,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             else
             {
                 ((System.Timers.Timer)source).Enabled = false;
-                disable1 = false;
+                ResendEmailDisabled = false;
                 ResendEmailButtonClass = "btn bg-gradient-warning";
             }
             // Elapsed is raised outside the renderer's dispatcher, so the re-render goes through

@@ -26,13 +26,13 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
         /// </summary>
         protected System.Timers.Timer ResendEmailTimer;
         protected string ResendEmailButtonClass = "btn bg-gradient-warning";
-        protected bool disable1 = false;
+        protected bool ResendEmailDisabled = false;
 
         protected int secondsCounter;
 
         public void StartTimer()
         {
-            disable1 = true;
+            ResendEmailDisabled = true;
             ResendEmailButtonClass = "btn btn-outline-warning";
 
             // Same setting as the verification-pending page. A missing value becomes 0, so the
@@ -58,7 +58,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             {
                 ((System.Timers.Timer)source).Enabled = false;
                 ResendEmailButtonClass = "btn bg-gradient-warning";
-                disable1 = false;
+                ResendEmailDisabled = false;
             }
             // The re-render goes through InvokeAsync because Elapsed is raised outside the
             // renderer's dispatcher.

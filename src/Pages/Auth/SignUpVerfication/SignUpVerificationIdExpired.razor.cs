@@ -69,7 +69,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             builder.AddAttribute(24, "type", "button");
             // Blazor drops an attribute whose value is null, so the button has "disabled" only
             // while the countdown runs.
-            builder.AddAttribute(25, "disabled", disable1 ? "disabled" : null);
+            builder.AddAttribute(25, "disabled", ResendEmailDisabled ? "disabled" : null);
             builder.AddAttribute(26, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnResendVerificationEmail));
             builder.AddAttribute(27, "class", ResendEmailButtonClass + " btn-lg w-100 pe-5 ps-5 mb-1");
             builder.AddMarkupContent(28, "<i class=\"fa-solid fa-paper-plane me-2\"></i> Resend Email\r\n                                ");
@@ -81,7 +81,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             builder.AddAttribute(33, "class", "opacity-6 mb-4");
             // While disabled, the style is "display:" with no value, which sets nothing and leaves
             // the paragraph visible. Otherwise it is hidden.
-            builder.AddAttribute(34, "style", "display:" + (disable1 ? "" : "none"));
+            builder.AddAttribute(34, "style", "display:" + (ResendEmailDisabled ? "" : "none"));
             builder.AddMarkupContent(35, "\r\n                                        Resend email after ");
             builder.AddContent(36, secondsCounter);
             builder.AddMarkupContent(37, " seconds\r\n                                    ");
@@ -136,7 +136,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             SignUpVerificationIdExpiredSeoModel.AllowRobots = false;
             StartTimer();
         }
-        protected bool disable1 = false;
+        protected bool ResendEmailDisabled = false;
         protected int secondsCounter = 0;
 
         protected string ResendEmailButtonClass = "btn bg-gradient-warning";
@@ -148,7 +148,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
         /// </summary>
         public void StartTimer()
         {
-            disable1 = true;
+            ResendEmailDisabled = true;
             ResendEmailButtonClass = "btn btn-outline-warning";
             int isSec = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
 
@@ -175,7 +175,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             else
             {
                 ((System.Timers.Timer)source).Enabled = false;
-                disable1 = false;
+                ResendEmailDisabled = false;
                 ResendEmailButtonClass = "btn bg-gradient-warning";
             }
             // Elapsed is not raised on the renderer's dispatcher, so the re-render is queued
