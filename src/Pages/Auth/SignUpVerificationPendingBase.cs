@@ -39,9 +39,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             // Convert.ToInt32 turns a missing setting into 0 and throws FormatException on
             // non-numeric text. With 60, the button re-enables on the 61st tick, about 61 s later,
             // because the tick that finds zero is the one that re-enables it.
-            int _initialSeconds = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
-
-            secondsCounter = _initialSeconds;
+            secondsCounter = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
 
             ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer(1000);
@@ -57,9 +55,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             ResendEmailDisabled = true;
             ResendEmailButtonClass = "btn btn-outline-warning";
 
-            int _initialSeconds = customSeconds;
-
-            secondsCounter = _initialSeconds;
+            secondsCounter = customSeconds;
 
             ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer(1000);
@@ -98,7 +94,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             string queryString = $"&resendVerificationId=" + ReturnStatusRM.Code;
 
             // Prepare Web API endpoint to access
-            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", $"{queryString}");
+            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", queryString);
 
             var content = await response.Content.ReadAsStringAsync();
             // Only the 400 and success answers carry the popup's text, so only they are parsed;

@@ -37,9 +37,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
 
             // Same setting as the verification-pending page. A missing value becomes 0, so the
             // button re-enables on the first tick.
-            int _initialSeconds = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
-
-            secondsCounter = _initialSeconds;
+            secondsCounter = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
 
             ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer(1000);
@@ -78,7 +76,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
             string queryString = $"&resendVerificationId=" + ReturnStatusRM.Code;
 
             // Prepare Web API endpoint to access
-            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", $"{queryString}");
+            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", "ResendVerifyUserEmailAddress", queryString);
 
             // Only the 400 and success answers carry the popup's text, so only they are parsed;
             // any other status, whatever its body, goes on to the error page and the countdown.

@@ -150,9 +150,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
         {
             ResendEmailDisabled = true;
             ResendEmailButtonClass = "btn btn-outline-warning";
-            int isSec = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
-
-            secondsCounter = isSec;
+            secondsCounter = Convert.ToInt32(_config["Auth:MintumAnuppumNeram_Vinatikal"]);
 
             ResendEmailTimer?.Dispose();
             ResendEmailTimer = new System.Timers.Timer
@@ -180,7 +178,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
             }
             // Elapsed is not raised on the renderer's dispatcher, so the re-render is queued
             // through InvokeAsync.
-            InvokeAsync(new Action(StateHasChanged));
+            InvokeAsync(StateHasChanged);
         }
 
         public void Dispose() => ResendEmailTimer?.Dispose();
@@ -197,17 +195,17 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
 
             // Only the bad request and success answers carry the popup's text, so only they are
             // parsed; any other status, whatever its body, goes to the error page and StartTimer.
-            var retDetils = response.StatusCode == HttpStatusCode.BadRequest || response.IsSuccessStatusCode
+            var contentResult = response.StatusCode == HttpStatusCode.BadRequest || response.IsSuccessStatusCode
                 ? JsonSerializer.Deserialize<ReturnStatusResourseModel>(await response.Content.ReadAsStringAsync())
                 : null;
             // Bad request and success show the same popup. Any other status goes to the error page.
             if (response.StatusCode == HttpStatusCode.BadRequest)
             {
-                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", retDetils!.Status, retDetils.Title, retDetils.Message);
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult!.Status, contentResult.Title, contentResult.Message);
             }
             else if (response.IsSuccessStatusCode)
             {
-                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", retDetils!.Status, retDetils.Title, retDetils.Message);
+                await _jsRuntime.InvokeVoidAsync("sharedController.showSweetAlertPopup", contentResult!.Status, contentResult.Title, contentResult.Message);
             }
             else
             {
