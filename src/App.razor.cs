@@ -118,24 +118,24 @@ namespace CalreRio.JalriTor.WebApp.Client
                ToolsURLList.Any(args.Path.ToLower().Contains))
             {
                 Console.WriteLine("Laoding BlazorWebApp.Components.Tools.dll for " + args.Path);
-                var t = await assemblyLoader.LoadAssembliesAsync(
+                var assemblies = await assemblyLoader.LoadAssembliesAsync(
                     [
                         "BlazorWebApp.Components.Tools.wasm",
                     ]);
 
-                lazyLoadedAssemblies.AddRange(t);
+                lazyLoadedAssemblies.AddRange(assemblies);
             }
 
             if (AppURLList.Any(args.Path.ToLower().StartsWith) ||
                AppURLList.Any(args.Path.ToLower().Contains))
             {
                 Console.WriteLine("Laoding BlazorWebApp.Components.App.dll for " + args.Path);
-                var t = await assemblyLoader.LoadAssembliesAsync(
+                var assemblies = await assemblyLoader.LoadAssembliesAsync(
                     [
                         "BlazorWebApp.Components.App.wasm",
                     ]);
 
-                lazyLoadedAssemblies.AddRange(t);
+                lazyLoadedAssemblies.AddRange(assemblies);
             }
         }
 

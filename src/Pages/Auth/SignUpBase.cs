@@ -55,13 +55,13 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth
 
             //---Start Checking whether local storage has ReferralID or not
 
-            var referralIdFromCookie = await _jsRuntime.InvokeAsync<string>("localStorage.getItem", "ParinturaiKuriyitu");
+            var storedReferralId = await _jsRuntime.InvokeAsync<string>("localStorage.getItem", "ParinturaiKuriyitu");
 
             // localStorage.getItem returns null for an absent key, so ReferralId is only
             // overwritten when a value is stored. An empty stored string is still sent.
-            if (referralIdFromCookie != null)
+            if (storedReferralId != null)
             {
-                SignUpUserRM.ReferralId = referralIdFromCookie;
+                SignUpUserRM.ReferralId = storedReferralId;
             }
 
             //---Finish Checking whether local storage has ReferralID or not

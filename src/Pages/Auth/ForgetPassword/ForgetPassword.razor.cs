@@ -521,9 +521,9 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.ForgetPassword
             await _jsRuntime.InvokeVoidAsync("sharedController.disableByID", "submitForgetPassword");
             // Default options write property names exactly as declared, with no camel-casing, so
             // the API has to accept the model's own property names.
-            var resultContent = new StringContent(System.Text.Json.JsonSerializer.Serialize(ForgetPasswordRM),
+            var requestContent = new StringContent(System.Text.Json.JsonSerializer.Serialize(ForgetPasswordRM),
                 Encoding.UTF8, "application/json");
-            var response = await _userAuth_CoreAPI_Client.PostRequestAsync("UserAuth", $"ForgetPassword", resultContent);
+            var response = await _userAuth_CoreAPI_Client.PostRequestAsync("UserAuth", $"ForgetPassword", requestContent);
             // The button is re-enabled as soon as the response arrives, before any status check,
             // so it comes back for every status that returns a response.
             await _jsRuntime.InvokeVoidAsync("sharedController.enableByID", "submitForgetPassword");

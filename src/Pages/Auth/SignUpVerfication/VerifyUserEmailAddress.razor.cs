@@ -47,8 +47,8 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Auth.SignUpVerfication
         {
             // A null VerificationId concatenates as empty, giving "&verificationId=" with no value
             // after it.
-            var verificationIdValue = "&verificationId=" + VerificationId;
-            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", nameof(VerifyUserEmailAddress), verificationIdValue);
+            var queryString = "&verificationId=" + VerificationId;
+            var response = await _userAuth_CoreAPI_Client.GetRequestAsync("UserAuth", nameof(VerifyUserEmailAddress), queryString);
             var jsonRes = await response.Content.ReadAsStringAsync();
             // The body is parsed before the status is looked at, so every answer that reaches here
             // needs a JSON body, and Deserialize throws on one that is not.
