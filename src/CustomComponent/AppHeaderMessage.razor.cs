@@ -30,12 +30,10 @@ public partial class AppHeaderMessage : ComponentBase
         // trailing space keeps the caret icon apart from the text. A missing key adds nothing, so
         // if both are absent the label reads ". ".
         ApplicationVersion = _config["ApplicationVersion"] + "." + _config["Auth:PayanpattuPatippu"] + " ";
-        var resultALPD = await _jsRuntime.InvokeAsync<string>("sharedController.readCookie", "HeaderMessage");
-        HeaderMessage = resultALPD;
+        HeaderMessage = await _jsRuntime.InvokeAsync<string>("sharedController.readCookie", "HeaderMessage");
 
         await Task.Delay(250);
-        resultALPD = await _jsRuntime.InvokeAsync<string>("sharedController.readCookie", "CountryCode");
-        CountryCode = resultALPD;
+        CountryCode = await _jsRuntime.InvokeAsync<string>("sharedController.readCookie", "CountryCode");
         // A null or empty cookie falls back to "XX" so the flag path always names a file.
         // CountryCodeURL is therefore never empty after this method, and the flag and message
         // always render once initialization ends.

@@ -508,11 +508,9 @@ await SubmitSignInUser();
             // links come out bare, such as "signup", and resolve against the base href.
             // SignInSeoModel has no title or tags yet either. Anything added to the markup that
             // depends on these values must cope with that early render.
-            string _MaxBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-
             // A null from script is stored as is. Every comparison at the render branch then
             // fails, and the mobile ad is used.
-            _FormControlsSize = _MaxBreakpoint;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             // A missing "AppUrl" key gives null. string.Format(null) in the markup then throws
             // during render. Every URL below is AppURL plus a bare path, so the value needs a
