@@ -564,8 +564,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // This call sits outside the try below. If the JavaScript function is not defined or
             // throws, initialization stops here, and none of the URL, JSON-LD or SEO values below
             // are set.
-            string _ResponsiveBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-            _FormControlsSize = _ResponsiveBreakpoint;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             // This must run before the SEO fields below, because they append paths to AppURL. A
             // missing key yields null, and concatenating null adds nothing. Every link then

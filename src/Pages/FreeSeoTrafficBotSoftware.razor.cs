@@ -650,8 +650,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // This runs before any other step. If the JS function is not registered, or the call
             // throws, the exception is not caught here. Nothing below it runs, so AppURL stays
             // empty, SeoModel stays unfilled and no visit is logged.
-            var _mediaAttribute = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-            _FormControlsSize = _mediaAttribute;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             // Every link on the page is built as AppURL plus a path with no separator in between.
             // The configured value must therefore end with "/": "x/" + "signup" gives "x/signup".

@@ -589,8 +589,7 @@ public class GetOrganicWebsiteTraffic : ComponentBase, IDisposable
     protected override async Task OnInitializedAsync()
     {
         /*^^^ SharedController +controller_ ^^^*/
-        string quickBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-        _FormControlsSize = quickBreakpoint;
+        _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
         /*^^^ SharedController -controller_ ^^^*/
 
         AppURL = _config["AppUrl"];

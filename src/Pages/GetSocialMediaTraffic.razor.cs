@@ -54,8 +54,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // In that first render WebPageJSONLD is null, SeoModel is still empty and AppURL is
             // empty. Nothing below this line runs if the JavaScript call throws, because it has no
             // try block around it.
-            string responsiveBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-            _FormControlsSize = responsiveBreakpoint;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
             // AppURL is set only after the first render, so links from that render have hrefs
             // relative to the current page, such as "signup". The second render, after
             // OnInitializedAsync completes, gives them the configured prefix.

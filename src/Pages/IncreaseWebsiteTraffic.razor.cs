@@ -541,8 +541,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // Runs outside the try block. If the interop call throws, for example because
             // sharedController.getResponsiveBreakpoint is not defined on the page, the exception
             // leaves this method. None of the URL, JSON-LD or SEO setup below then runs.
-            string returnValue = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-            _FormControlsSize = returnValue;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             // Every page link is formed by appending a path to this value, so the configured value
             // must end with "/". A missing key gives null here. Links then collapse to bare

@@ -725,8 +725,7 @@ public class Index : ComponentBase
         // before it returns. That first render has an empty breakpoint (mobile ad branch), an
         // empty AppURL and an unfilled SEO model. Everything set below appears on the render after
         // OnInitializedAsync completes.
-        string breakResult = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-        _FormControlsSize = breakResult;
+        _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
         // This must run before the SEO fields and SeeAlso entries below, which are all built from
         // it.

@@ -81,8 +81,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
             AppURL = _config["AppUrl"];
             // The breakpoint is read only once, so resizing the window later does not change which
             // ad component is chosen.
-            var _responsiveBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-            _FormControlsSize = _responsiveBreakpoint;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             if (string.IsNullOrEmpty(categoryname))
             {

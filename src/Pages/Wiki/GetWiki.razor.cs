@@ -242,8 +242,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Wiki
         protected override async Task OnParametersSetAsync()
         {
             AppURL = _config["AppUrl"];
-            string _ResponsiveBreakpoint = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
-            _FormControlsSize = _ResponsiveBreakpoint;
+            _FormControlsSize = await _jsRuntime.InvokeAsync<string>("sharedController.getResponsiveBreakpoint");
 
             // Fetches each article once, even if the parameters are set again. A link to another
             // article keeps this instance and only changes URL, which fetches that article.
