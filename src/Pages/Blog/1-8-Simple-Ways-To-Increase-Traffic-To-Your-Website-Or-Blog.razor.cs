@@ -27,11 +27,11 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
 
         /// <summary>
         /// The URLs are already percent-encoded and go to BlogShareLinks as they are, so they must
-        /// not be encoded again. The tuple element order (title, url, iconClass, hoverTitle) is the
+        /// not be encoded again. The tuple element order (title, url, iconClass, name) is the
         /// contract with that component. The same list instance is passed on every render.
         /// </summary>
-        private List<(string title, string url, string iconClass, string hoverTitle)> shareLinks =
-       new List<(string title, string url, string iconClass, string hoverTitle)>
+        private List<(string title, string url, string iconClass, string name)> shareLinks =
+       new List<(string title, string url, string iconClass, string name)>
        {
             (
                 "Tweet on twitter",

@@ -46,7 +46,7 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages.Blog
         /// be encoded again. Each entry repeats the page address, so a route change means editing
         /// all seven.
         /// </summary>
-        private List<(string Title, string Url, string CssClass, string AldText)> shareLinks = new List<(string Title, string Url, string CssClass, string AldText)>
+        private List<(string Title, string Url, string CssClass, string AltText)> shareLinks = new List<(string Title, string Url, string CssClass, string AltText)>
         {
             ("Share on twitter","https://twitter.com/intent/tweet?text=https%3A//www.jalritor.example/blog/7-twitter-marketing-pro-tips-tactics-for-your-online-business%0A%0A7%20Twitter%20Marketing%20Pro%20Tips%20and%20Tactics%20for%20Your%20Online%20Business%0A%0A%23twitter%20%23Marketing%20%23tips%20%23TwitterMarketing%0A","fab fa-twitter text-lg me-1 ms-1","Post this blog in Twitter"),
             ("Share on facebook","https://www.facebook.com/sharer/sharer.php?u=https%3A//www.jalritor.example/blog/7-twitter-marketing-pro-tips-tactics-for-your-online-business","fab fa-facebook text-lg me-1 ms-1","Submit this post in Facebook"),
