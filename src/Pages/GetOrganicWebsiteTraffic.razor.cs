@@ -595,13 +595,13 @@ public class GetOrganicWebsiteTraffic : ComponentBase, IDisposable
         AppURL = _config["AppUrl"];
 
 
-        WebPageJsonldRM webPageJsonpldRM = new WebPageJsonldRM();
-        webPageJsonpldRM.Name = "Get Free Traffic To Your Website or Blog";
-        webPageJsonpldRM.Description = "First choice of thousands of webmasters for promotion of their websites which increase the traffic in such a legitimate way";
-        webPageJsonpldRM.Publisher.Name = "JalriTor.com - The worlds biggest and best traffic exchange service ";
+        WebPageJsonldRM webPageJsonldRM = new WebPageJsonldRM();
+        webPageJsonldRM.Name = "Get Free Traffic To Your Website or Blog";
+        webPageJsonldRM.Description = "First choice of thousands of webmasters for promotion of their websites which increase the traffic in such a legitimate way";
+        webPageJsonldRM.Publisher.Name = "JalriTor.com - The worlds biggest and best traffic exchange service ";
         // Serialized once here. The fragment below captures this string, so every later render
         // writes the same JSON without serializing again.
-        string webPageJsonldRMString = JsonSerializer.Serialize(webPageJsonpldRM);
+        string webPageJsonldRMString = JsonSerializer.Serialize(webPageJsonldRM);
 
         // Writes a script element typed as JSON-LD, with the serialized model as its text content.
         // BuildRenderTree adds it only after this assignment.

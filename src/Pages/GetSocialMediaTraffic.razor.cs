@@ -60,15 +60,15 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             // OnInitializedAsync completes, gives them the configured prefix.
             AppURL = _config["AppUrl"];
 
-            WebPageJsonldRM WPJRM = new WebPageJsonldRM();
-            WPJRM.Name = "Boost Your Business' Online Visibility with Jalritor.com: Get 100% Free Social Media Traffic Now!";
-            WPJRM.Description = "Jalritor provides businesses with a range of different tools to increase their website’s social media traffic and Quality guarantee ensures that all of the traffic counts in Google Analytics for better performance measurement";
+            WebPageJsonldRM webPageJsonldRM = new WebPageJsonldRM();
+            webPageJsonldRM.Name = "Boost Your Business' Online Visibility with Jalritor.com: Get 100% Free Social Media Traffic Now!";
+            webPageJsonldRM.Description = "Jalritor provides businesses with a range of different tools to increase their website’s social media traffic and Quality guarantee ensures that all of the traffic counts in Google Analytics for better performance measurement";
             // This relies on WebPageJsonldRM creating Publisher itself; setting Name on a null
             // Publisher would throw.
-            WPJRM.Publisher.Name = "JalriTor.com - 100% free and genuine traffic that counts in Google Analytics";
+            webPageJsonldRM.Publisher.Name = "JalriTor.com - 100% free and genuine traffic that counts in Google Analytics";
             // The string is serialized once and captured by the fragment below. Later changes to
-            // WPJRM do not reach the page.
-            string jsonString = JsonSerializer.Serialize(WPJRM);
+            // webPageJsonldRM do not reach the page.
+            string jsonString = JsonSerializer.Serialize(webPageJsonldRM);
 
             WebPageJSONLD = builder => { builder.OpenElement(1, "script"); builder.AddAttribute(1, "type", "application/ld+json"); builder.AddContent(1, jsonString); builder.CloseElement(); };
 
@@ -116,12 +116,12 @@ namespace CalreRio.JalriTor.WebApp.Client.Pages
             {
                 // The query fragment starts with "&" and is passed exactly as written to
                 // GetRequestAsync.
-                HttpResponseMessage responsesm = await _userAuth_CoreAPI_Client.GetRequestAsync("Infra", "LogScreen", "&url=Get-Social-Media-Traffic");
+                HttpResponseMessage httpResponseMessage = await _userAuth_CoreAPI_Client.GetRequestAsync("Infra", "LogScreen", "&url=Get-Social-Media-Traffic");
 
-                if (responsesm.IsSuccessStatusCode)
+                if (httpResponseMessage.IsSuccessStatusCode)
                 {
-                    string resresponsesm = await responsesm.Content.ReadAsStringAsync();
-                    ReturnStatusResourseModel RSM = JsonSerializer.Deserialize<ReturnStatusResourseModel>(resresponsesm);
+                    string httpResponseBody = await httpResponseMessage.Content.ReadAsStringAsync();
+                    ReturnStatusResourseModel returnStatusResourseModel = JsonSerializer.Deserialize<ReturnStatusResourseModel>(httpResponseBody);
                 }
             }
             catch (Exception) { }
