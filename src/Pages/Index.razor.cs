@@ -44,7 +44,7 @@ public class Index : ComponentBase
     /// The same instance is passed to HtmlHead on every render, so fields filled in
     /// OnInitializedAsync reach the head on the render after they are set.
     /// </summary>
-    public SeoModel SignUpSeoModel = new();
+    public SeoModel IndexSeoModel = new();
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
@@ -57,7 +57,7 @@ public class Index : ComponentBase
 
         // Head metadata goes first, outside the page wrapper.
         builder.OpenComponent<HtmlHead>(0);
-        builder.AddComponentParameter(1, "SeoModelData", SignUpSeoModel);
+        builder.AddComponentParameter(1, "SeoModelData", IndexSeoModel);
         builder.CloseComponent();
 
         // Every visible section below sits inside this one wrapper, which is closed as the very
@@ -730,34 +730,34 @@ public class Index : ComponentBase
         // This must run before the SEO fields and SeeAlso entries below, which are all built from
         // it.
         AppURL = _config["AppUrl"];
-        SignUpSeoModel.Title = "JalriTor — HQ Website Traffic Exchange Service for 100% Free";
-        SignUpSeoModel.Description = "Boost your website traffic with JalriTor, the top-rated autosurf exchange service. Get all premium features for free and drive more visitors to your site.";
+        IndexSeoModel.Title = "JalriTor — HQ Website Traffic Exchange Service for 100% Free";
+        IndexSeoModel.Description = "Boost your website traffic with JalriTor, the top-rated autosurf exchange service. Get all premium features for free and drive more visitors to your site.";
         // The canonical URL is the configured base exactly as stored, including its trailing '/'.
-        SignUpSeoModel.CanonicalURL = AppURL;
-        SignUpSeoModel.SiteName = @"boosts visitors to websites and blogs";
-        SignUpSeoModel.OgType = "website";
-        SignUpSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/HomePage/FREE-internet-Traffic-Generator-7.jpg";
-        SignUpSeoModel.OgImageType = "image/jpeg";
-        SignUpSeoModel.OgImageHeight = "660";
-        SignUpSeoModel.OgImageWidth = "934";
-        SignUpSeoModel.OgImageURLAlt = @"The new innovation in page promotion through automatic traffic exchange";
+        IndexSeoModel.CanonicalURL = AppURL;
+        IndexSeoModel.SiteName = @"boosts visitors to websites and blogs";
+        IndexSeoModel.OgType = "website";
+        IndexSeoModel.OgImageURL = _config["MediaStorageUrl"] + "/img/HomePage/FREE-internet-Traffic-Generator-7.jpg";
+        IndexSeoModel.OgImageType = "image/jpeg";
+        IndexSeoModel.OgImageHeight = "660";
+        IndexSeoModel.OgImageWidth = "934";
+        IndexSeoModel.OgImageURLAlt = @"The new innovation in page promotion through automatic traffic exchange";
         // OnInitializedAsync runs once per component instance, so each tag is added once per page
         // instance.
-        SignUpSeoModel.Tags.Add(@"website traffic");
-        SignUpSeoModel.Tags.Add(@"free website traffic");
-        SignUpSeoModel.Tags.Add(@"free web traffic");
-        SignUpSeoModel.Tags.Add(@"website traffic exchange");
-        SignUpSeoModel.Tags.Add(@"increase website traffic");
+        IndexSeoModel.Tags.Add(@"website traffic");
+        IndexSeoModel.Tags.Add(@"free website traffic");
+        IndexSeoModel.Tags.Add(@"free web traffic");
+        IndexSeoModel.Tags.Add(@"website traffic exchange");
+        IndexSeoModel.Tags.Add(@"increase website traffic");
         // Each entry is formed like the page links: base plus a path without a leading '/'.
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"get-organic-website-traffic");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"increase-website-traffic-for-free");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"drive-traffic-to-your-website");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"get-social-media-traffic");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"how-it-works");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"sitemap");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"signup");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"signin");
-        SignUpSeoModel.SeeAlso.Add(AppURL + $"contactus");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"get-organic-website-traffic");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"increase-website-traffic-for-free");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"drive-traffic-to-your-website");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"get-social-media-traffic");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"how-it-works");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"sitemap");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"signup");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"signin");
+        IndexSeoModel.SeeAlso.Add(AppURL + $"contactus");
 
         // Any exception in this block is swallowed, including network errors, malformed JSON and a
         // null reply or Message. The page still finishes initialising, and TrustPilotCount keeps
